@@ -15,12 +15,9 @@ namespace calleTo
 
         public AllPass(int SampleRate, int BufferSize)
         {
-            // Any rate other than 44100 is scaled as if it were 48000, e.g. 441 samples becomes
-            // 480; a BufferSize of zero leaves an empty buffer and process throws.
-            if (SampleRate == 44100)
-            { bufsize = BufferSize; }
-            else
-            { bufsize = (int)System.Math.Round((BufferSize * 48000.0) / 44100.0); }
+            // BufferSize is in samples at SampleRate already (callers with 44100 Hz tunings scale
+            // it themselves); a BufferSize of zero leaves an empty buffer and process throws.
+            bufsize = BufferSize;
             buffer = new float[bufsize];
             bufidx = 0;
         }

@@ -67,9 +67,9 @@ namespace calleTo
             // used because UseFeedbackFilter is false.
             int ftype = 0;
             sampleRate = SampleRate;
-            if (sampleRate == 44100)
-                bufsize = BufferSize;
-            else bufsize = (int)Math.Round(BufferSize * 48000.0 / 44100.0);
+            // BufferSize is already in samples at SampleRate (AddDelay, AddMultiCombFilter), so it
+            // is not rescaled here, unlike in the constructor Reverb uses.
+            bufsize = BufferSize;
             buffer = new float[bufsize];
             filterstore = 0.0f;
             bufidx = 0;

@@ -871,6 +871,32 @@ namespace calleTo
 
             #endregion
 
+            #region "Metallic Percussion"
+
+            Settings2.MetallicPercussionVolume = Settings1.MetallicPercussionVolume;
+            Settings2.MetallicPercussionNoise = Settings1.MetallicPercussionNoise;
+            Settings2.MetallicPercussionDecay = Settings1.MetallicPercussionDecay;
+            Settings2.MetallicPercussionDecayCurve = Settings1.MetallicPercussionDecayCurve;
+            Settings2.MetallicPercussionDecayFilters = Settings1.MetallicPercussionDecayFilters;
+            Settings2.MetallicPercussionFreq1Active = Settings1.MetallicPercussionFreq1Active;
+            Settings2.MetallicPercussionFreq1 = Settings1.MetallicPercussionFreq1;
+            Settings2.MetallicPercussionFreq2Active = Settings1.MetallicPercussionFreq2Active;
+            Settings2.MetallicPercussionFreq2 = Settings1.MetallicPercussionFreq2;
+            Settings2.MetallicPercussionFreq3Active = Settings1.MetallicPercussionFreq3Active;
+            Settings2.MetallicPercussionFreq3 = Settings1.MetallicPercussionFreq3;
+            Settings2.MetallicPercussionFreq4Active = Settings1.MetallicPercussionFreq4Active;
+            Settings2.MetallicPercussionFreq4 = Settings1.MetallicPercussionFreq4;
+            Settings2.MetallicPercussionFilter1 = Settings1.MetallicPercussionFilter1;
+            Settings2.MetallicPercussionFilter1Type = Settings1.MetallicPercussionFilter1Type;
+            Settings2.MetallicPercussionFilter1Cutoff = Settings1.MetallicPercussionFilter1Cutoff;
+            Settings2.MetallicPercussionFilter1Res = Settings1.MetallicPercussionFilter1Res;
+            Settings2.MetallicPercussionFilter2 = Settings1.MetallicPercussionFilter2;
+            Settings2.MetallicPercussionFilter2Type = Settings1.MetallicPercussionFilter2Type;
+            Settings2.MetallicPercussionFilter2Cutoff = Settings1.MetallicPercussionFilter2Cutoff;
+            Settings2.MetallicPercussionFilter2Res = Settings1.MetallicPercussionFilter2Res;
+
+            #endregion
+
             #region "Clap"
 
             Settings2.ClapClapCurve = Settings1.ClapClapCurve;

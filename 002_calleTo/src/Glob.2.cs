@@ -40,8 +40,12 @@ namespace calleTo
                 In_l[z] = DataL[z];
                 In_r[z] = DataR[z];
             }
+            // Reverb.process adds to the output, so it starts silent; the dry part comes from In_l
+            // and In_r at the dry level.
+            Array.Clear(DataL, 0, t);
+            Array.Clear(DataR, 0, t);
 
-            Reverb.init(HPF, LPF, ReverbConfig);
+            Reverb.init(HPF, LPF, ReverbConfig, SampleRate);
             
             Reverb.setroomsize(RoomSize);
             // Wet and dry always add up to 100, so MixPercent 30 gives 30 wet and 70 dry.
@@ -82,14 +86,9 @@ namespace calleTo
             Reverb2.SetGate(UseGate, GateHold, GateRelease);
             Reverb2.SetRoomSize(RoomSize);
 
-            Reverb2.Process(In_l, In_r, ref DataL, ref DataR, SamplesLength, EarlyReflections, Diffusers, FBF, FBFfreq);
-
-            // Process gets the arrays by reference, so their length is read again afterwards.
-            TailLength = DataL.Length;
-            Array.Resize(ref DataL, TailLength);
-            Array.Clear(DataL, SamplesLength, TailLength - SamplesLength);
-            Array.Resize(ref DataR, TailLength);
-            Array.Clear(DataR, SamplesLength, TailLength - SamplesLength);
+            // Process gets the arrays by reference and may return them shorter, once the tail has
+            // decayed.
+            Reverb2.Process(In_l, In_r, ref DataL, ref DataR, SamplesLength, EarlyReflections, Diffusers, FBF, FBFfreq, SampleRate);
         }   //AddReverb2
 
         public static void Amplify(ref float[] DataL, ref float[] DataR, float Volume)
@@ -333,7 +332,7 @@ namespace calleTo
             x = (Input * Drive) / ScaleFactor;
 
             // Both inputs are x, so curve 0 returns Input * Drive unchanged.
-            return CalcDistortion(curve, Param, x, x, ref distortionCurves) * ScaleFactor;
+            return CalcDistortion(curve, Param, x, x, ref EmptyUserCurves) * ScaleFactor;
 
         }   //CalcDelayDistortion
 

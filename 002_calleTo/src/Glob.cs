@@ -1188,21 +1188,22 @@ namespace calleTo
                                     OutDataLL = CombLL[i2 + Channel].processFeedBackComb1(NumberInput) * Settings.Level[i2 + Channel] * 0.01;
                                     break;
                             }
-                        }
-                        // Minimum and maximum are picked by magnitude but keep their sign. The
-                        // reset flag makes the first output of each sample the starting value.
-                        if (ResetLeft | Math.Abs(OutDataLL) < Math.Abs(MinDataL))
-                        {
-                            MinDataL = OutDataLL;
-                        }
-                        if (ResetLeft | Math.Abs(OutDataLL) > Math.Abs(MaxDataL))
-                        {
-                            MaxDataL = OutDataLL;
-                        }
-                        ResetLeft = false;
+                            // Minimum and maximum are picked by magnitude but keep their sign. The
+                            // reset flag makes the first output of each sample the starting value.
+                            // Only enabled filters count, as on the right channel.
+                            if (ResetLeft | Math.Abs(OutDataLL) < Math.Abs(MinDataL))
+                            {
+                                MinDataL = OutDataLL;
+                            }
+                            if (ResetLeft | Math.Abs(OutDataLL) > Math.Abs(MaxDataL))
+                            {
+                                MaxDataL = OutDataLL;
+                            }
+                            ResetLeft = false;
 
-                        OutDataL2 += OutDataLL;
-                        MaxDataL2 *= OutDataLL;
+                            OutDataL2 += OutDataLL;
+                            MaxDataL2 *= OutDataLL;
+                        }
                     }
 
                     if (!Glob.FastMode)

@@ -53,18 +53,13 @@ namespace calleTo {
 
         /// <summary>
         /// Config picks the room preset (1, 2, 3, anything else is the default); HPF and LPF are
-        /// passed to the filters as cutoffs at the chosen sample rate.
+        /// passed to the filters as cutoffs at the sound's sample rate Rate.
         /// </summary>
-        public static void init(int HPF, int LPF, int Config) {
+        public static void init(int HPF, int LPF, int Config, int Rate) {
             float x = freezemode;
 
 
-            // Any unknown rate index falls back to 44100 so the delay lengths stay defined.
-            switch (Glob.SynthSampleRate) {
-                case 0: SampleRate = 44100; break;
-                case 1: SampleRate = 48000; break;
-                default: SampleRate = 44100; break;
-            }
+            SampleRate = Rate;
 
             config = Config;
 
@@ -90,12 +85,12 @@ namespace calleTo {
                     combR.Add(new Comb(SampleRate, 801));
                     combR.Add(new Comb(SampleRate, 1034));
                     combR.Add(new Comb(SampleRate, 1146));
-                    allpassL.Add(new AllPass(SampleRate, 125));
-                    allpassL.Add(new AllPass(SampleRate, 42));
-                    allpassL.Add(new AllPass(SampleRate, 12));
-                    allpassR.Add(new AllPass(SampleRate, 148));
-                    allpassR.Add(new AllPass(SampleRate, 65));
-                    allpassR.Add(new AllPass(SampleRate, 35));
+                    allpassL.Add(new AllPass(SampleRate, Scale(125)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(42)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(12)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(148)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(65)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(35)));
                     // Each preset sets its own all-pass feedback in x; the starting value only
                     // survives if no case assigns one.
                     x = offsetroom;
@@ -117,14 +112,14 @@ namespace calleTo {
                     combR.Add(new Comb(SampleRate, 1606));
                     combR.Add(new Comb(SampleRate, 1302));
                     combR.Add(new Comb(SampleRate, 892));
-                    allpassL.Add(new AllPass(SampleRate, 485));
-                    allpassL.Add(new AllPass(SampleRate, 397));
-                    allpassL.Add(new AllPass(SampleRate, 132));
-                    allpassL.Add(new AllPass(SampleRate, 265));
-                    allpassR.Add(new AllPass(SampleRate, 508));
-                    allpassR.Add(new AllPass(SampleRate, 420));
-                    allpassR.Add(new AllPass(SampleRate, 155));
-                    allpassR.Add(new AllPass(SampleRate, 288));
+                    allpassL.Add(new AllPass(SampleRate, Scale(485)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(397)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(132)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(265)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(508)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(420)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(155)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(288)));
                     x = 0.618f;
                     break;
                 case 3:
@@ -136,10 +131,10 @@ namespace calleTo {
                     combR.Add(new Comb(SampleRate, 1659));
                     combR.Add(new Comb(SampleRate, 1836));
                     combR.Add(new Comb(SampleRate, 1950));
-                    allpassL.Add(new AllPass(SampleRate, 221));
-                    allpassL.Add(new AllPass(SampleRate, 75));
-                    allpassR.Add(new AllPass(SampleRate, 244));
-                    allpassR.Add(new AllPass(SampleRate, 98));
+                    allpassL.Add(new AllPass(SampleRate, Scale(221)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(75)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(244)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(98)));
                     x = 0.618f;
                     break;
                 default:
@@ -159,14 +154,14 @@ namespace calleTo {
                     combR.Add(new Comb(SampleRate, 1514));
                     combR.Add(new Comb(SampleRate, 1580));
                     combR.Add(new Comb(SampleRate, 1640));
-                    allpassL.Add(new AllPass(SampleRate, 556));
-                    allpassL.Add(new AllPass(SampleRate, 441));
-                    allpassL.Add(new AllPass(SampleRate, 341));
-                    allpassL.Add(new AllPass(SampleRate, 225));
-                    allpassR.Add(new AllPass(SampleRate, 579));
-                    allpassR.Add(new AllPass(SampleRate, 464));
-                    allpassR.Add(new AllPass(SampleRate, 364));
-                    allpassR.Add(new AllPass(SampleRate, 248));
+                    allpassL.Add(new AllPass(SampleRate, Scale(556)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(441)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(341)));
+                    allpassL.Add(new AllPass(SampleRate, Scale(225)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(579)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(464)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(364)));
+                    allpassR.Add(new AllPass(SampleRate, Scale(248)));
                     x = 0.5f;
                     break;
             }
@@ -353,6 +348,14 @@ namespace calleTo {
                 }
 
             }
+        }
+
+        /// <summary>
+        /// The all-pass lengths above are tuned for 44100 Hz, e.g. 441 becomes 480 at 48000 Hz.
+        /// (Comb's own constructor scales the comb lengths.)
+        /// </summary>
+        static int Scale(int n) {
+            return (int)Math.Round(n * SampleRate / 44100.0);
         }
 
         public static void setdamp(float value) {
