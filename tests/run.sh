@@ -6,7 +6,7 @@ dotnet build tests/calleTo.Tests/calleTo.Tests.csproj -c Release -nologo -v q ||
 out=tests/calleTo.Tests/bin/Release/net48
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xml=$(mktemp)
-xvfb-run -a mono "$runner" "$out/calleTo.Tests.dll" -noshadow -xml "$xml"
+xvfb-run -a mono "$runner" "$out/calleTo.Tests.dll" -noshadow -parallel none -xml "$xml"
 code=$?
 python3 - "$xml" "$code" <<'PY'
 import sys, xml.etree.ElementTree as ET

@@ -55,7 +55,7 @@ namespace calleTo
             WaveFormat.cbSize = 0;
 
             return AudioNativeMethods.waveInOpen(out this.handle, id, ref WaveFormat,
-                this.audioInProc, IntPtr.Zero, (int)WaveOutFlags.CALLBACK_FUNCTION) == 0;
+                this.audioInProc, IntPtr.Zero, AudioNativeMethods.CALLBACK_FUNCTION) == 0;
         }
 
         public bool Start()

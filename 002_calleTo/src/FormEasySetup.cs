@@ -893,8 +893,8 @@ namespace calleTo
         /// <summary>
         /// Adds the instrument or instruments for one tom pad. A bow note of 255 (tom not captured)
         /// adds nothing. An edge note of 255 is replaced by the bow note, so no edge instrument is
-        /// made. TomEdgeInstruments decides what the edge plays: 1 the same tom, 2 a cymbal, 3 a
-        /// percussion sound, and anything else one instrument on both notes.
+        /// made. TomEdgeInstruments decides what the edge plays: 1 a higher tom sound, 2 a cymbal, 3 a
+        /// percussion sound, and anything else (0, the same tom) one instrument on both notes.
         /// </summary>
         void CreateTom(int instrument, int note1, int note2)
         {
@@ -911,7 +911,7 @@ namespace calleTo
                 incheck = TomEdgeInstruments;
                 switch (incheck)
                 {
-                    case 1: //All same
+                    case 1: //Edge: higher tom
                         CreateInstrument(instrument, note1, note1); //Bow
                         n = Glob.ListInstruments.Count - 1;
                         ChangeTomsForRock(n);
@@ -3578,7 +3578,7 @@ namespace calleTo
                 if (fex.ShowDialog() == DialogResult.OK)
                 {
                     ExtraInstrument[n] = fex.ExtraInstrument;
-                    SetupStep = 1;
+                    SetupExtra = n;
                 }
                 else
                 {
@@ -4351,11 +4351,10 @@ namespace calleTo
                             {
                                 CreateInstrument(iWoodclaves1, NoteCrashCymbal2Edge, NoteCrashCymbal2Bow);
                             }
-                            // The check is on the stored value alone. SetupCrashCymbals stores 100
-                            // for choices below 7, where it asks for no hard hit. When the check
-                            // passes, the last created instrument becomes the soft layer 0..hit-1
-                            // and a new instrument takes hit..127.
-                            if (SecondCrashCymbalHardHit > 1 && SecondCrashCymbalHardHit <= 127)
+                            // Only choices 7 and 8 have a hard-hit layer: the last created
+                            // instrument becomes the soft layer 0..hit-1 and a new instrument takes
+                            // hit..127.
+                            if (SecondCrashCymbalInstruments > 6 && SecondCrashCymbalHardHit > 1 && SecondCrashCymbalHardHit <= 127)
                             {
                                 Glob.ListInstruments[Glob.ListInstruments.Count - 1].VelocityTriggerMin = 0;
                                 Glob.ListInstruments[Glob.ListInstruments.Count - 1].VelocityTriggerMax = SecondCrashCymbalHardHit - 1;
@@ -4736,8 +4735,8 @@ namespace calleTo
                     NumberOfRackToms = FToms.NumberOfRackToms;
                     NumberOfFloorToms = FToms.NumberOfFloorToms;
                     TomZones = FToms.Zones;
-                    // TomEdgeInstruments is the edge choice that CreateTom reads: 1 same tom, 2
-                    // cymbals, 3 percussion.
+                    // TomEdgeInstruments is the edge choice that CreateTom reads: 0 same tom, 1
+                    // higher tom, 2 cymbals, 3 percussion.
                     TomEdgeInstruments = FToms.Instrument;
                     SetupStep = 1;
                 }
@@ -5688,6 +5687,7 @@ namespace calleTo
             "Electronic 7",
             "Electronic 8",
             "Electronic 9",
+            "Electronic 10",
             "Dry"});
             cbTomsOtherDrumKit.Location = new Point(517, 59);
             cbTomsOtherDrumKit.Name = "cbTomsOtherDrumKit";

@@ -4,8 +4,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using calleTo.Arrays;
-
 #endregion
 
 namespace calleTo

@@ -94,8 +94,8 @@ namespace calleTo
                     reader.ReadInt32();
                     chunkSize = reader.ReadInt32();
                     reader.ReadInt16();
-                    // This field in the fmt chunk is the channel count, not the format code. It is
-                    // later cast to AudioChannels, so 1 means mono and 2 means stereo.
+                    // This field in the fmt chunk is the channel count, not the format code. It
+                    // tells UnpackSample whether the frames are mono (1) or stereo (2).
                     wFormatTag = reader.ReadInt16();
                     nSamplesPerSec = reader.ReadInt32();
                     reader.ReadInt32();
@@ -164,8 +164,8 @@ namespace calleTo
                             break;
 
                         case 4: // REVERSE
-                            // Reversing requires the data to be whole 4-byte stereo frames.
-                            if (soundSettings.SpecialReverse && wBitsPerSample == 16 && totalbytes % 4 == 0)
+                            // Reversing requires the data to be whole 16-bit frames.
+                            if (soundSettings.SpecialReverse && wBitsPerSample == 16 && totalbytes % (2 * wFormatTag) == 0)
                             {
                                 ReverseSample(ref DataL, ref DataR);
                             }
@@ -238,7 +238,8 @@ namespace calleTo
                 // and Play becomes a no-op.
                 try
                 {
-                    soundEffect = new SoundEffect(wavData, nSamplesPerSec, (AudioChannels)wFormatTag);
+                    // PackSample always writes stereo frames, whatever the source's channel count.
+                    soundEffect = new SoundEffect(wavData, nSamplesPerSec, AudioChannels.Stereo);
                 }
                 catch (Exception e)
                 {
