@@ -2,7 +2,6 @@
 #pragma warning disable IDE0044
 #pragma warning disable IDE1006
 
-using CommonExtensions;
 using CustomControls;
 using System;
 using System.Collections.Generic;

@@ -277,7 +277,7 @@ public partial class EasySynth : Form
         break;
       case 1:
         ext = ".snr";
-        filter = "calleTo Snare drum Settings(*.snr)| *.snr";
+        filter = "calleTo Snare drum Settings (*.snr)|*.snr";
         instr = 2;
         break;
       case 2:

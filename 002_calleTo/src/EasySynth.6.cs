@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Media;
 using System.Windows.Forms;
 
-using WaveFileLib;
 using Microsoft.Xna.Framework.Audio;
 
 namespace calleTo

@@ -584,9 +584,14 @@ namespace calleTo
         private void btOK_Click(object sender, EventArgs e)
         {
             // Section 0 is stored into Data.EasySynth. Setting DialogResult to OK closes the form,
-            // and FormClosing then skips the exit question.
+            // and FormClosing then skips the exit question. Until the synthesizer is enabled Data
+            // is still the blank instrument of the constructor, so OK then closes as Cancel and
+            // leaves the caller's instrument as it is.
             EasySynthSave(ref Data.EasySynth, 0);
-            this.DialogResult = DialogResult.OK;
+            if (SynthEnabled)
+                this.DialogResult = DialogResult.OK;
+            else
+                this.DialogResult = DialogResult.Cancel;
         }
 
         private void btCancel_Click(object sender, EventArgs e)

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Media;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Windows.Media.Effects;
 using CustomControls;
 
 namespace calleTo
@@ -44,16 +43,16 @@ namespace calleTo
             this.sliderWaveformMaxLevel.BackColor = System.Drawing.SystemColors.Control;
             this.sliderWaveformMaxLevel.Color1 = System.Drawing.SystemColors.Highlight;
             this.sliderWaveformMaxLevel.Color2 = System.Drawing.Color.DarkGray;
-            this.sliderWaveformMaxLevel.DefaultValue = ((uint)(75u));
-            this.sliderWaveformMaxLevel.LargeChange = ((uint)(10u));
+            this.sliderWaveformMaxLevel.DefaultValue = 75;
+            this.sliderWaveformMaxLevel.LargeChange = 10;
             this.sliderWaveformMaxLevel.Location = new System.Drawing.Point(84, 19);
-            this.sliderWaveformMaxLevel.Maximum = ((uint)(100u));
-            this.sliderWaveformMaxLevel.Minimum = ((uint)(0u));
+            this.sliderWaveformMaxLevel.Maximum = 100;
+            this.sliderWaveformMaxLevel.Minimum = 0;
             this.sliderWaveformMaxLevel.Name = "sliderWaveformMaxLevel";
             this.sliderWaveformMaxLevel.Size = new System.Drawing.Size(122, 20);
-            this.sliderWaveformMaxLevel.SmallChange = ((uint)(1u));
+            this.sliderWaveformMaxLevel.SmallChange = 1;
             this.sliderWaveformMaxLevel.TabIndex = 62;
-            this.sliderWaveformMaxLevel.Value = ((uint)(50u));
+            this.sliderWaveformMaxLevel.Value = 50;
             this.sliderWaveformMaxLevel.Vertical = false;
             this.sliderWaveformMaxLevel.ValueChanged += new System.EventHandler(this.sliderWaveformMaxLevel_ValueChanged);
             // 
@@ -80,16 +79,16 @@ namespace calleTo
             this.sliderMixOsc1Osc2.BackColor = System.Drawing.SystemColors.Control;
             this.sliderMixOsc1Osc2.Color1 = System.Drawing.SystemColors.Highlight;
             this.sliderMixOsc1Osc2.Color2 = System.Drawing.Color.DarkGray;
-            this.sliderMixOsc1Osc2.DefaultValue = ((uint)(0u));
-            this.sliderMixOsc1Osc2.LargeChange = ((uint)(10u));
+            this.sliderMixOsc1Osc2.DefaultValue = 0;
+            this.sliderMixOsc1Osc2.LargeChange = 10;
             this.sliderMixOsc1Osc2.Location = new System.Drawing.Point(84, 45);
-            this.sliderMixOsc1Osc2.Maximum = ((uint)(100u));
-            this.sliderMixOsc1Osc2.Minimum = ((uint)(0u));
+            this.sliderMixOsc1Osc2.Maximum = 100;
+            this.sliderMixOsc1Osc2.Minimum = 0;
             this.sliderMixOsc1Osc2.Name = "sliderMixOsc1Osc2";
             this.sliderMixOsc1Osc2.Size = new System.Drawing.Size(84, 20);
-            this.sliderMixOsc1Osc2.SmallChange = ((uint)(1u));
+            this.sliderMixOsc1Osc2.SmallChange = 1;
             this.sliderMixOsc1Osc2.TabIndex = 66;
-            this.sliderMixOsc1Osc2.Value = ((uint)(50u));
+            this.sliderMixOsc1Osc2.Value = 50;
             this.sliderMixOsc1Osc2.Vertical = false;
             this.sliderMixOsc1Osc2.ValueChanged += new System.EventHandler(this.sliderMixOsc1Osc2_ValueChanged);
             // 
@@ -157,16 +156,16 @@ namespace calleTo
             this.sliderOsc2DutyCycle.BackColor = System.Drawing.SystemColors.Control;
             this.sliderOsc2DutyCycle.Color1 = System.Drawing.SystemColors.Highlight;
             this.sliderOsc2DutyCycle.Color2 = System.Drawing.Color.DarkGray;
-            this.sliderOsc2DutyCycle.DefaultValue = ((uint)(50u));
-            this.sliderOsc2DutyCycle.LargeChange = ((uint)(10u));
+            this.sliderOsc2DutyCycle.DefaultValue = 50;
+            this.sliderOsc2DutyCycle.LargeChange = 10;
             this.sliderOsc2DutyCycle.Location = new System.Drawing.Point(84, 46);
-            this.sliderOsc2DutyCycle.Maximum = ((uint)(99u));
-            this.sliderOsc2DutyCycle.Minimum = ((uint)(1u));
+            this.sliderOsc2DutyCycle.Maximum = 99;
+            this.sliderOsc2DutyCycle.Minimum = 1;
             this.sliderOsc2DutyCycle.Name = "sliderOsc2DutyCycle";
             this.sliderOsc2DutyCycle.Size = new System.Drawing.Size(122, 20);
-            this.sliderOsc2DutyCycle.SmallChange = ((uint)(1u));
+            this.sliderOsc2DutyCycle.SmallChange = 1;
             this.sliderOsc2DutyCycle.TabIndex = 44;
-            this.sliderOsc2DutyCycle.Value = ((uint)(50u));
+            this.sliderOsc2DutyCycle.Value = 50;
             this.sliderOsc2DutyCycle.Vertical = false;
             this.sliderOsc2DutyCycle.ValueChanged += new System.EventHandler(this.sliderOsc2DutyCycle_ValueChanged);
             // 
@@ -327,16 +326,16 @@ namespace calleTo
             this.sliderOsc1Phase.BackColor = System.Drawing.SystemColors.Control;
             this.sliderOsc1Phase.Color1 = System.Drawing.SystemColors.Highlight;
             this.sliderOsc1Phase.Color2 = System.Drawing.Color.DarkGray;
-            this.sliderOsc1Phase.DefaultValue = ((uint)(0u));
-            this.sliderOsc1Phase.LargeChange = ((uint)(10u));
+            this.sliderOsc1Phase.DefaultValue = 0;
+            this.sliderOsc1Phase.LargeChange = 10;
             this.sliderOsc1Phase.Location = new System.Drawing.Point(84, 156);
-            this.sliderOsc1Phase.Maximum = ((uint)(100u));
-            this.sliderOsc1Phase.Minimum = ((uint)(0u));
+            this.sliderOsc1Phase.Maximum = 100;
+            this.sliderOsc1Phase.Minimum = 0;
             this.sliderOsc1Phase.Name = "sliderOsc1Phase";
             this.sliderOsc1Phase.Size = new System.Drawing.Size(122, 20);
-            this.sliderOsc1Phase.SmallChange = ((uint)(1u));
+            this.sliderOsc1Phase.SmallChange = 1;
             this.sliderOsc1Phase.TabIndex = 31;
-            this.sliderOsc1Phase.Value = ((uint)(50u));
+            this.sliderOsc1Phase.Value = 50;
             this.sliderOsc1Phase.Vertical = false;
             this.sliderOsc1Phase.ValueChanged += new System.EventHandler(this.sliderOsc1Phase_ValueChanged);
             // 
@@ -345,16 +344,16 @@ namespace calleTo
             this.sliderOsc1DutyCycle.BackColor = System.Drawing.SystemColors.Control;
             this.sliderOsc1DutyCycle.Color1 = System.Drawing.SystemColors.Highlight;
             this.sliderOsc1DutyCycle.Color2 = System.Drawing.Color.DarkGray;
-            this.sliderOsc1DutyCycle.DefaultValue = ((uint)(50u));
-            this.sliderOsc1DutyCycle.LargeChange = ((uint)(10u));
+            this.sliderOsc1DutyCycle.DefaultValue = 50;
+            this.sliderOsc1DutyCycle.LargeChange = 10;
             this.sliderOsc1DutyCycle.Location = new System.Drawing.Point(84, 46);
-            this.sliderOsc1DutyCycle.Maximum = ((uint)(99u));
-            this.sliderOsc1DutyCycle.Minimum = ((uint)(1u));
+            this.sliderOsc1DutyCycle.Maximum = 99;
+            this.sliderOsc1DutyCycle.Minimum = 1;
             this.sliderOsc1DutyCycle.Name = "sliderOsc1DutyCycle";
             this.sliderOsc1DutyCycle.Size = new System.Drawing.Size(122, 20);
-            this.sliderOsc1DutyCycle.SmallChange = ((uint)(1u));
+            this.sliderOsc1DutyCycle.SmallChange = 1;
             this.sliderOsc1DutyCycle.TabIndex = 14;
-            this.sliderOsc1DutyCycle.Value = ((uint)(50u));
+            this.sliderOsc1DutyCycle.Value = 50;
             this.sliderOsc1DutyCycle.Vertical = false;
             this.sliderOsc1DutyCycle.ValueChanged += new System.EventHandler(this.sliderOsc1DutyCycle_ValueChanged);
             // 
@@ -804,17 +803,17 @@ namespace calleTo
             this.sliderVol_EG_Param.BackColor = System.Drawing.SystemColors.Control;
             this.sliderVol_EG_Param.Color1 = System.Drawing.SystemColors.Highlight;
             this.sliderVol_EG_Param.Color2 = System.Drawing.Color.DarkGray;
-            this.sliderVol_EG_Param.DefaultValue = ((uint)(500u));
+            this.sliderVol_EG_Param.DefaultValue = 500;
             this.sliderVol_EG_Param.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.sliderVol_EG_Param.LargeChange = ((uint)(10u));
+            this.sliderVol_EG_Param.LargeChange = 10;
             this.sliderVol_EG_Param.Location = new System.Drawing.Point(113, 46);
-            this.sliderVol_EG_Param.Maximum = ((uint)(1000u));
-            this.sliderVol_EG_Param.Minimum = ((uint)(0u));
+            this.sliderVol_EG_Param.Maximum = 1000;
+            this.sliderVol_EG_Param.Minimum = 0;
             this.sliderVol_EG_Param.Name = "sliderVol_EG_Param";
             this.sliderVol_EG_Param.Size = new System.Drawing.Size(26, 101);
-            this.sliderVol_EG_Param.SmallChange = ((uint)(1u));
+            this.sliderVol_EG_Param.SmallChange = 1;
             this.sliderVol_EG_Param.TabIndex = 23;
-            this.sliderVol_EG_Param.Value = ((uint)(500u));
+            this.sliderVol_EG_Param.Value = 500;
             this.sliderVol_EG_Param.Vertical = true;
             this.sliderVol_EG_Param.ValueChanged += new System.EventHandler(this.sliderVol_EG_Param_ValueChanged);
             // 

@@ -59,14 +59,48 @@ namespace calleTo
                         break;
                 }
             }
-            // Buffer size is frames times 4 bytes, for two channels of 16-bit samples. Example:
-            // 48000 Hz and a Duration of 500 ms give 24000 frames and 96000 bytes. The float
-            // product is truncated to whole frames before the multiply, so the byte length is
-            // always a multiple of 4.
-            byte[] buffer = new byte[(int)(sampleRate * (WavSettings.Duration / 1000f)) * 4];
-            Glob.CreateWaveForm(ref buffer, sampleRate, WavSettings, ref userCurves);
-            SampleUtils.UnpackSample(ref buffer, ref bufferL, ref bufferR, channels);
-            // These peak levels are taken from the dry oscillator output. They are the reference
+            byte[] buffer;
+            int sampleChannels = channels;
+            if (WavSettings.UseWaveform)
+            {
+                // Buffer size is frames times 4 bytes, for two channels of 16-bit samples. Example:
+                // 48000 Hz and a Duration of 500 ms give 24000 frames and 96000 bytes. The float
+                // product is truncated to whole frames before the multiply, so the byte length is
+                // always a multiple of 4.
+                buffer = new byte[(int)(sampleRate * (WavSettings.Duration / 1000f)) * 4];
+                Glob.CreateWaveForm(ref buffer, sampleRate, WavSettings, ref userCurves);
+            }
+            else
+            {
+                // A sample instrument exports its own .wav file, read the way Sound reads it, at
+                // the file's rate and channel count. Without the file nothing is written.
+                if (WavSettings.Filename.Trim() == "" || !System.IO.File.Exists(WavSettings.Filename.Trim() + ".wav"))
+                {
+                    return;
+                }
+                using (var br = new System.IO.BinaryReader(System.IO.File.OpenRead(WavSettings.Filename.Trim() + ".wav")))
+                {
+                    br.ReadInt32();
+                    br.ReadInt32();
+                    br.ReadInt32();
+                    br.ReadInt32();
+                    int chunkSize = br.ReadInt32();
+                    br.ReadInt16();
+                    sampleChannels = br.ReadInt16();
+                    sampleRate = br.ReadInt32();
+                    br.ReadInt32();
+                    br.ReadInt16();
+                    br.ReadInt16();
+                    if (chunkSize == 18)
+                    {
+                        br.ReadBytes(br.ReadInt16());
+                    }
+                    br.ReadInt32();
+                    buffer = br.ReadBytes(br.ReadInt32());
+                }
+            }
+            SampleUtils.UnpackSample(ref buffer, ref bufferL, ref bufferR, sampleChannels);
+            // These peak levels are taken from the dry sound. They are the reference
             // that FixLevelsLR restores at the end, unless the amplifier step replaces them.
             SampleUtils.GetMaxLevels(ref bufferL, ref bufferR, out xmaxL, out xmaxR);
             // The effect chain reads its parameters from a fresh SoundSettings snapshot of the
@@ -225,8 +259,9 @@ namespace calleTo
                 // FileMode.Create truncates an existing file of the same name.
                 var wav1 = new System.IO.BinaryWriter(new System.IO.FileStream(filename, System.IO.FileMode.Create));
                 wav1.Write(Encoding.ASCII.GetBytes("RIFF"));
-                // The RIFF size field is written as 44 plus the data length.
-                wav1.Write(44 + buffer.Length);
+                // The RIFF size field is the file length minus the 8 bytes of "RIFF" and itself:
+                // 36 header bytes plus the data length.
+                wav1.Write(36 + buffer.Length);
                 wav1.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
                 wav1.Write(fmtChunkSize);
                 wav1.Write((short)formatTag);

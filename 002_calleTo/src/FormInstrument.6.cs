@@ -733,7 +733,7 @@ namespace calleTo
                     // Rotating backups: backup8 is deleted, then 7→8, 6→7 … 1→2 are moved, highest
                     // number first, so no file is overwritten before it has been shifted. The
                     // fresh save then goes to backup1, which keeps at most eight generations.
-                    text = path + "\\backup";
+                    text = Path.Combine(path, "backup");
                     // The oldest slot has to be cleared first so that moving backup7 onto backup8
                     // has a free target.
                     FileUtils.DeleteFile(text + 8.ToString() + ".eis");

@@ -574,10 +574,11 @@ namespace calleTo {
                     if(WaveFile.Length < 2) {
                         WaveFile = "0" + WaveFile;
                     }
-                    // Files go to an Export folder beside the executable and overwrite any earlier
-                    // export of the same name.
+                    // Files go to an Export folder beside the executable, created when missing, and
+                    // overwrite any earlier export of the same name.
                     Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                     Path = Path + System.IO.Path.DirectorySeparatorChar + "Export" + System.IO.Path.DirectorySeparatorChar;
+                    System.IO.Directory.CreateDirectory(Path);
                     Path = Path + WaveFile + ".wav";
                     ExportToWav(Path);
                 }

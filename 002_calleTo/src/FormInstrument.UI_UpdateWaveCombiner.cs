@@ -849,25 +849,25 @@ namespace calleTo
                                         }
                                         break;
                                     case 5:
+                                        // Only the delay currently shown in the shared editor
+                                        // is saved from the controls, before UseDelay is read.
+                                        // The other delay keeps its stored settings.
+                                        if (cbDelay1orDelay2.SelectedIndex == 0)
+                                        {
+                                            SaveDelay(ref Delay1Settings, ref Delay2Settings, cbDelay1orDelay2.SelectedIndex);
+                                        }
                                         if (Delay1Settings.UseDelay)
                                         {
-                                            // Only the delay currently shown in the shared editor
-                                            // is saved from the controls. The other delay keeps
-                                            // its stored settings.
-                                            if (cbDelay1orDelay2.SelectedIndex == 0)
-                                            {
-                                                SaveDelay(ref Delay1Settings, ref Delay2Settings, cbDelay1orDelay2.SelectedIndex);
-                                            }
                                             Glob.AddDelay(ref LeftSample, ref RightSample, Delay1Settings, waveSampleRate);
                                         }
                                         break;
                                     case 8:
+                                        if (cbDelay1orDelay2.SelectedIndex == 1)
+                                        {
+                                            SaveDelay(ref Delay1Settings, ref Delay2Settings, cbDelay1orDelay2.SelectedIndex);
+                                        }
                                         if (Delay2Settings.UseDelay)
                                         {
-                                            if (cbDelay1orDelay2.SelectedIndex == 1)
-                                            {
-                                                SaveDelay(ref Delay1Settings, ref Delay2Settings, cbDelay1orDelay2.SelectedIndex);
-                                            }
                                             Glob.AddDelay(ref LeftSample, ref RightSample, Delay2Settings, waveSampleRate);
                                         }
                                         break;

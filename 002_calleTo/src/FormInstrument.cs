@@ -283,6 +283,10 @@ namespace calleTo
       private Label lFilter1Freq3;
       private Label lFilter1Freq2;
       private Label lFilter1Freq1;
+      /// <summary>
+      /// Spans 10 to 10010 and starts at its minimum; tbDelayTime and sliderDelayFilterFreq use the
+      /// same span.
+      /// </summary>
       private TrackBar tbFilter1Freq;
       private CheckBox cbFilter1;
       private GroupBox gbFilter_Envelopes;
@@ -457,6 +461,9 @@ namespace calleTo
       private Label lDelayDecayFactor3;
       private Label lDelayDecayFactor2;
       private Label lDelayDecayFactor1;
+      /// <summary>
+      /// Runs from 0 to 1000; its starting value 500 matches the label text 0.5.
+      /// </summary>
       private TrackBar tbDelayDecayFactor;
       private Label lDelayTime3;
       private Label lDelayTime2;
@@ -629,6 +636,10 @@ namespace calleTo
       private TrackBar tbDistortionDriveP;
       private Label lDistortionDryWet1;
       private Label lDistortionDriveP2;
+      /// <summary>
+      /// Holds the same 55 items as cbDistortionCurveN, with index 0 as "No distortion". Keep both
+      /// lists in one order so an index names the same curve on either side.
+      /// </summary>
       private ComboBox cbDistortionCurveP;
       private PictureBox pbDistortion;
       private Label lDistortionDriveN2;
@@ -639,6 +650,9 @@ namespace calleTo
       private ComboBox cbDistortionCurveN;
       private Button btDistortionCopyNeg;
       private Button btDistortionCopyPos;
+      /// <summary>
+      /// Index 0 is "Off" and indices 1 to 5 are the vowels.
+      /// </summary>
       private ComboBox cbFormantFilter;
       private Label lFormantFilter;
       /// <summary>
@@ -737,6 +751,10 @@ namespace calleTo
       private GroupBox gbFilterRouting;
       private RadioButton rbFilterRoutingParallel;
       private RadioButton rbFilterRoutingSeries;
+      /// <summary>
+      /// SelectedIndex follows this item order, giving 0 to 14 for the fifteen filter types, so
+      /// reordering shifts what every handler receives.
+      /// </summary>
       private ComboBox cbFilter1Type;
       private ComboBox cbFilter2Type;
       private ComboBox cbFilterEnvelope;
@@ -863,11 +881,17 @@ namespace calleTo
       private CheckBox cbDistortionDCfilter;
       private Label lDistortionWarpY1;
       private Label lDistortionWarpY2;
+      /// <summary>
+      /// Both warp sliders run from -100 to 100, with ticks every 20.
+      /// </summary>
       private TrackBar tbDistortionWarpY;
       private Label lDistortionWarpX1;
       private Label lDistortionWarpX2;
       private TrackBar tbDistortionWarpX;
       private Label lDistortionBias;
+      /// <summary>
+      /// Runs from -100 to 100 and rests at 0.
+      /// </summary>
       private CustomControls.SmallSlider sliderDistortionBias;
       private CheckBox cbDistortionEnvOffset;
       private CheckBox cbDistortionEnvInvert;
@@ -887,6 +911,9 @@ namespace calleTo
       private Label lDelayFilterFreq2;
       private CustomControls.SmallSlider sliderDelayFilterFreq;
       private ComboBox cbWC_EGs_Multiply;
+      /// <summary>
+      /// Indices 0 to 5 follow the six listed types in order.
+      /// </summary>
       private ComboBox cbDelayType;
       private Button btDelayMore;
       private TabPage tpProcessOrder;
@@ -901,6 +928,9 @@ namespace calleTo
       /// controls directly.
       /// </summary>
       private System.Windows.Forms.Timer timerHint;
+      /// <summary>
+      /// Index 0 is "No filter"; the other eight follow the list order.
+      /// </summary>
       private ComboBox cbDelayFilter;
       private Label lDelayFilterRes2;
       private CustomControls.SmallSlider sliderDelayFilterRes;
@@ -998,6 +1028,9 @@ namespace calleTo
       private ToolStripMenuItem notchToolStripMenuItem;
       private ToolStripMenuItem lowPassToolStripMenuItem;
       private ToolStripMenuItem highPassToolStripMenuItem;
+      /// <summary>
+      /// The entries "1" and "2" sit at indices 0 and 1.
+      /// </summary>
       private ComboBox cbDelay1orDelay2;
       private ComboBox cbDistortionViewMode;
       private Label lDistortionView;

@@ -297,7 +297,7 @@ namespace calleTo
                 double[] Y = new double[Curves[c].Count];
                 for (int i = 0; i < Curves[c].Count; i++)
                 {
-                    X[i] = UserVolumeCurveX[Math.Min(i, UserVolumeCurveX.Length - 1)];
+                    X[i] = UserVolumeCurveX[i];
                     Y[i] = Curves[c][i];
                 }
                 for (int v = 0; v < 128; v++)
@@ -318,8 +318,7 @@ namespace calleTo
             int n = X.Length;
             int i = 0;
 
-            if (n == 0) return 0;
-            if (n == 1 || x <= X[0]) return Y[0];
+            if (x <= X[0]) return Y[0];
 
             // segment i runs from X[i] to X[i + 1]
             while (i < n - 2 && x >= X[i + 1]) i++;
@@ -327,9 +326,9 @@ namespace calleTo
             switch (Type)
             {
                 case 0:
-                    return (x >= X[i + 1] && i + 1 < n - 1) ? Y[i + 1] : Y[i];
+                    return Y[i];
                 case 1:
-                    if (x >= X[i + 1] || X[i + 1] == X[i]) return Y[i + 1];
+                    if (x >= X[i + 1]) return Y[i + 1];
                     return Y[i] + (Y[i + 1] - Y[i]) * (x - X[i]) / (X[i + 1] - X[i]);
                 default:
                     if (x >= X[i + 1]) return Y[i + 1];

@@ -85,11 +85,11 @@ namespace calleTo
             ws.Duration = (int)Math.Round(v.Duration * length);
             instr.Vol_EG.T1 = 0;
             instr.Vol_EG.L1 = 1000;
-            instr.Vol_EG.T2 = ws.Duration / 10;
+            instr.Vol_EG.T2 = 100; // T1..T4 are thousandths of the sound's length
             instr.Vol_EG.L2 = 600;
-            instr.Vol_EG.T3 = ws.Duration * 4 / 10;
+            instr.Vol_EG.T3 = 400;
             instr.Vol_EG.L3 = 200;
-            instr.Vol_EG.T4 = ws.Duration / 2;
+            instr.Vol_EG.T4 = 1000;
             instr.Vol_EG.L4 = 0;
             instr.Filter1 = v.HighPass > 0;
             instr.Filter1Type = 0;
