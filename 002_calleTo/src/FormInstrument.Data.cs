@@ -937,6 +937,9 @@ namespace calleTo
                     UpdateWaveCombinerValuesSlider();
                     UpdateWaveform();
                     break;
+                case 1:
+                    SelectWaveCombinerWaveform(e.ColumnIndex);
+                    break;
             }
         }
 
