@@ -44,6 +44,11 @@ namespace calleTo
             {
                 cbExtraCategory.SelectedIndex = 0;
             }
+            // The modulator slider follows the grid's selected cell, and the preset buttons show
+            // their category, from the start.
+            dgvCymbalsMetal1Modulators.CurrentCell = dgvCymbalsMetal1Modulators.Rows[0].Cells[0];
+            UpdateCymbalMetal1ModulatorValuesSlider();
+            cbMetallicPercussionPresets.SelectedIndex = 0;
 
             InitEasyDrumSynthesizer();
 
@@ -333,7 +338,8 @@ namespace calleTo
 
         /// <summary>
         /// Osc 1 to 6 are the metal carriers and osc 12 the noise, each falling to 0 at its fifth
-        /// envelope point; the combiner filter takes the sum.
+        /// envelope point; the combiner filter takes the sum. The reverb is on, as the "More
+        /// reverb" box only sets its amount.
         /// </summary>
         private void InitCymbals2()
         {
@@ -346,6 +352,7 @@ namespace calleTo
             SetCarrier(12, WaveformSettings.wcwWhiteNoise);
             SetWaveCombinerData(16, 12, 0);
             Data.SampleWaveform.WaveCombinerFilterCarriers = 1;
+            Data.UseReverb = true;
 
             ChangeCymbals2Instrument();
             ChangeCymbals2Volume();

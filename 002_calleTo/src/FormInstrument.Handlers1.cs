@@ -877,7 +877,10 @@ namespace calleTo
         private void cbSampleSynth_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool synth = cbSampleSynth.SelectedIndex == 1;
-            tbSampleFilename.Enabled = !synth;
+            // The designer lays the sample name over the synthesizer's mode, overtones and seed
+            // controls, so in sample mode it is brought in front of them.
+            tbSampleFilename.Visible = !synth;
+            tbSampleFilename.BringToFront();
             btBrowseSample.Enabled = !synth;
             UpdateWaveform();
         }

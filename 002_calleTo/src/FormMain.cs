@@ -330,11 +330,11 @@ namespace calleTo
             foreach (int id in Glob.MidiInputIds)
             {
                 InputPort port = new InputPort();
-                port.Open(id);
+                bool opened = port.Open(id);
                 Engine.Attach(port);
-                port.Start();
+                opened = port.Start() && opened;
                 Glob.InputPortInstances.Add(port);
-                Glob.Log(DateTime.Now, "MIDI port opened: " + InputPort.DeviceName(id));
+                Glob.Log(DateTime.Now, (opened ? "MIDI port opened: " : "Cannot open MIDI port: ") + InputPort.DeviceName(id));
             }
             Glob.MIDIPortOpen = Glob.InputPortInstances.Count > 0;
             Glob.PlayMode = true;

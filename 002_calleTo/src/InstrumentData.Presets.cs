@@ -80,7 +80,8 @@ namespace calleTo
             ws.Osc1Frequency2 = Math.Round(v.Freq2 * pitch);
             ws.Osc1TimeFreq1toFreq2 = v.Sweep;
             ws.Osc2Waveform = v.Osc2;
-            ws.Osc2Frequency = Math.Round(v.Freq3 * pitch);
+            // Noise has no frequency; it keeps the default that the editor accepts.
+            if (v.Osc2 != WaveformSettings.wWhiteNoise) ws.Osc2Frequency = Math.Round(v.Freq3 * pitch);
             ws.Osc1Osc2Perc = v.Mix;
             ws.Duration = (int)Math.Round(v.Duration * length);
             instr.Vol_EG.T1 = 0;
