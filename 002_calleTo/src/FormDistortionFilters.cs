@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
@@ -63,26 +62,13 @@ namespace calleTo
         }
 
         /// <summary>
-        /// The resonance rules of the editor's filters (UpdateWC_FilterResonance): none for the
-        /// 1-pole low pass (type 10), a gain of -10..10 for the shelf and peak types 4 to 6, tenths
-        /// otherwise.
+        /// The frequency value, then the resonance rules of the editor's filters
+        /// (FormInstrument.UpdateFilterRes).
         /// </summary>
         private static void UpdateFilter(ComboBox type, TrackBar freq, TrackBar res, Label freqValue, Label resCaption, Label resValue)
         {
-            bool vis = type.SelectedIndex != 10;
-
             freqValue.Text = freq.Value.ToString();
-            resCaption.Visible = vis;
-            resValue.Visible = vis;
-            res.Visible = vis;
-            if (type.SelectedIndex >= 4 && type.SelectedIndex <= 6)
-            {
-                resValue.Text = (((res.Value - 500f) / 500f) * 10f).ToString(CultureInfo.InvariantCulture);
-            }
-            else
-            {
-                resValue.Text = (res.Value / 10f).ToString(CultureInfo.InvariantCulture);
-            }
+            FormInstrument.UpdateFilterRes(type, res, resCaption, resValue);
         }
 
         private void Filter1_Changed(object sender, EventArgs e)

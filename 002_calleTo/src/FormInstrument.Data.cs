@@ -150,18 +150,11 @@ namespace calleTo
         {
             Instrument D = InstrumentData.Data;
 
-            for (int i = 0; i < 16; i++)
-            {
-                userCurves[i].Clear();
-                for (int j = 0; j < D.UserCurves[i].Count; j++)
-                {
-                    userCurves[i].Add(new CurvePoint(D.UserCurves[i][j].X, D.UserCurves[i][j].Y, D.UserCurves[i][j].Data));
-                }
-                userCurvesGrid[i] = D.UserCurvesGrid[i];
-                userCurvesGridMode[i] = D.UserCurvesGridMode[i];
-                userCurvesSnap[i] = D.UserCurvesSnap[i];
-                userCurvesSnapMode[i] = D.UserCurvesSnapMode[i];
-            }
+            FormUserCurves.CopyCurves(D.UserCurves, userCurves);
+            FormUserCurves.CopyValues(D.UserCurvesGrid, userCurvesGrid);
+            FormUserCurves.CopyValues(D.UserCurvesGridMode, userCurvesGridMode);
+            FormUserCurves.CopyValues(D.UserCurvesSnap, userCurvesSnap);
+            FormUserCurves.CopyValues(D.UserCurvesSnapMode, userCurvesSnapMode);
 
             // Oscillators
             // Waveforms
@@ -328,18 +321,11 @@ namespace calleTo
             Instr.Name = tbName.Text;
             Instr.Options = cbMute.Checked ? (1 << 0) : 0;
 
-            for (int i = 0; i < 16; i++)
-            {
-                Instr.UserCurves[i].Clear();
-                for (int j = 0; j < userCurves[i].Count; j++)
-                {
-                    Instr.UserCurves[i].Add(new CurvePoint(userCurves[i][j].X, userCurves[i][j].Y, userCurves[i][j].Data));
-                }
-                Instr.UserCurvesGrid[i] = userCurvesGrid[i];
-                Instr.UserCurvesGridMode[i] = userCurvesGridMode[i];
-                Instr.UserCurvesSnap[i] = userCurvesSnap[i];
-                Instr.UserCurvesSnapMode[i] = userCurvesSnapMode[i];
-            }
+            FormUserCurves.CopyCurves(userCurves, Instr.UserCurves);
+            FormUserCurves.CopyValues(userCurvesGrid, Instr.UserCurvesGrid);
+            FormUserCurves.CopyValues(userCurvesGridMode, Instr.UserCurvesGridMode);
+            FormUserCurves.CopyValues(userCurvesSnap, Instr.UserCurvesSnap);
+            FormUserCurves.CopyValues(userCurvesSnapMode, Instr.UserCurvesSnapMode);
 
             // Choke and trigger notes
             Instr.ChokeEvent = cbChokeEvent.SelectedIndex;
@@ -424,21 +410,7 @@ namespace calleTo
             DelaySettings.CopySettings(Delay2Settings, ref Instr.Delay2);
 
             // Reverb
-            Instr.UseReverb = cbUseReverb.Checked;
-            Instr.ReverbConfig = cbReverbConfig.SelectedIndex;
-            Instr.ReverbRoomSize = tbReverbRoomSize.Value;
-            Instr.ReverbDamping = tbReverbDamping.Value;
-            Instr.ReverbDryWet = tbReverbDryWet.Value;
-            Instr.ReverbEarlyReflections = Conversions.BoolToInt(cbReverbEarlyReflections.Checked);
-            Instr.ReverbDiffusers = cbReverbDiffusers.SelectedIndex;
-            Instr.ReverbFBF = Conversions.BoolToInt(cbReverbFBF.Checked);
-            Instr.ReverbFBFfreq = sliderReverbFBFfreq.Value;
-            Instr.ReverbUseGate = cbReverbUseGate.Checked;
-            Instr.ReverbGateHold = tbReverbGateHold.Value;
-            Instr.ReverbGateRelease = tbReverbGateRelease.Value;
-            Instr.ReverbUseEQ = cbReverbUseEQ.SelectedIndex;
-            Instr.ReverbHPF = tbReverbHPF.Value;
-            Instr.ReverbLPF = tbReverbLPF.Value;
+            ReverbToInstrument(Instr);
 
             Instr.SpecialFormant = cbFormantFilter.SelectedIndex;
             Instr.SpecialReverse = cbReverse.Checked;
@@ -456,6 +428,28 @@ namespace calleTo
             Instr.UseDCfilter = cbDCfilter.Checked;
 
             EasySynthSettings.CopySettings(EasyDrumSynth, ref Instr.EasySynth);
+        }
+
+        /// <summary>
+        /// The reverb controls into Instr; also used by "Apply reverb to all instruments".
+        /// </summary>
+        private void ReverbToInstrument(Instrument Instr)
+        {
+            Instr.UseReverb = cbUseReverb.Checked;
+            Instr.ReverbConfig = cbReverbConfig.SelectedIndex;
+            Instr.ReverbRoomSize = tbReverbRoomSize.Value;
+            Instr.ReverbDamping = tbReverbDamping.Value;
+            Instr.ReverbDryWet = tbReverbDryWet.Value;
+            Instr.ReverbEarlyReflections = Conversions.BoolToInt(cbReverbEarlyReflections.Checked);
+            Instr.ReverbDiffusers = cbReverbDiffusers.SelectedIndex;
+            Instr.ReverbFBF = Conversions.BoolToInt(cbReverbFBF.Checked);
+            Instr.ReverbFBFfreq = sliderReverbFBFfreq.Value;
+            Instr.ReverbUseGate = cbReverbUseGate.Checked;
+            Instr.ReverbGateHold = tbReverbGateHold.Value;
+            Instr.ReverbGateRelease = tbReverbGateRelease.Value;
+            Instr.ReverbUseEQ = cbReverbUseEQ.SelectedIndex;
+            Instr.ReverbHPF = tbReverbHPF.Value;
+            Instr.ReverbLPF = tbReverbLPF.Value;
         }
 
         /// <summary>
@@ -745,16 +739,12 @@ namespace calleTo
         private void InitComboBoxes()
         {
             ComboBox[] Combos = { cbVol_EG_Curve, cbFilter_EG_Curve, cbWC_EGs_Curve, cbOsc1DecayCurve, cbDistortionEnvCurve };
-            int Count = Conversions.StringToEnvelopeCurve("COUNT");
 
-            foreach (ComboBox cb in Combos)
+            for (int i = 0; i < Combos.Length; i++)
             {
-                if (cb.Items.Count == 0)
+                if (Combos[i].Items.Count == 0)
                 {
-                    for (int n = 0; n < Count; n++)
-                    {
-                        cb.Items.Add(Conversions.EnvelopeCurveToString(n));
-                    }
+                    Envelope.CreateComboBoxCurveList(ref Combos[i], true);
                 }
             }
         }

@@ -176,7 +176,7 @@ namespace calleTo
                 Vol_EG.T1 = tbVol_T1.Value;
                 Update_Envelope(false);
             }
-            lVol_T1_2.Text = Tenths(tbVol_T1.Value);
+            lVol_T1_2.Text = Conversions.IntToStr10(tbVol_T1.Value);
         }
 
         private void tbVol_T2_ValueChanged(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace calleTo
                 Vol_EG.T2 = tbVol_T2.Value;
                 Update_Envelope(false);
             }
-            lVol_T2_2.Text = Tenths(tbVol_T2.Value);
+            lVol_T2_2.Text = Conversions.IntToStr10(tbVol_T2.Value);
         }
 
         private void tbVol_T3_ValueChanged(object sender, EventArgs e)
@@ -196,7 +196,7 @@ namespace calleTo
                 Vol_EG.T3 = tbVol_T3.Value;
                 Update_Envelope(false);
             }
-            lVol_T3_2.Text = Tenths(tbVol_T3.Value);
+            lVol_T3_2.Text = Conversions.IntToStr10(tbVol_T3.Value);
         }
 
         private void tbVol_T4_ValueChanged(object sender, EventArgs e)
@@ -206,7 +206,7 @@ namespace calleTo
                 Vol_EG.T4 = tbVol_T4.Value;
                 Update_Envelope(false);
             }
-            lVol_T4_2.Text = Tenths(tbVol_T4.Value);
+            lVol_T4_2.Text = Conversions.IntToStr10(tbVol_T4.Value);
         }
 
         private void tbVol_L1_ValueChanged(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace calleTo
                 Vol_EG.L1 = tbVol_L1.Value;
                 Update_Envelope(false);
             }
-            lVol_L1_2.Text = Tenths(tbVol_L1.Value);
+            lVol_L1_2.Text = Conversions.IntToStr10(tbVol_L1.Value);
         }
 
         private void tbVol_L2_ValueChanged(object sender, EventArgs e)
@@ -226,7 +226,7 @@ namespace calleTo
                 Vol_EG.L2 = tbVol_L2.Value;
                 Update_Envelope(false);
             }
-            lVol_L2_2.Text = Tenths(tbVol_L2.Value);
+            lVol_L2_2.Text = Conversions.IntToStr10(tbVol_L2.Value);
         }
 
         private void tbVol_L3_ValueChanged(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace calleTo
                 Vol_EG.L3 = tbVol_L3.Value;
                 Update_Envelope(false);
             }
-            lVol_L3_2.Text = Tenths(tbVol_L3.Value);
+            lVol_L3_2.Text = Conversions.IntToStr10(tbVol_L3.Value);
         }
 
         private void tbVol_L4_ValueChanged(object sender, EventArgs e)
@@ -246,7 +246,7 @@ namespace calleTo
                 Vol_EG.L4 = tbVol_L4.Value;
                 Update_Envelope(false);
             }
-            lVol_L4_2.Text = Tenths(tbVol_L4.Value);
+            lVol_L4_2.Text = Conversions.IntToStr10(tbVol_L4.Value);
         }
 
         private void tbFilter_T1_ValueChanged(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace calleTo
                 ShownFilterEnv.T1 = tbFilter_T1.Value;
                 Update_Envelope(true);
             }
-            lFilter_T1_2.Text = Tenths(tbFilter_T1.Value);
+            lFilter_T1_2.Text = Conversions.IntToStr10(tbFilter_T1.Value);
         }
 
         private void tbFilter_T2_ValueChanged(object sender, EventArgs e)
@@ -266,7 +266,7 @@ namespace calleTo
                 ShownFilterEnv.T2 = tbFilter_T2.Value;
                 Update_Envelope(true);
             }
-            lFilter_T2_2.Text = Tenths(tbFilter_T2.Value);
+            lFilter_T2_2.Text = Conversions.IntToStr10(tbFilter_T2.Value);
         }
 
         private void tbFilter_T3_ValueChanged(object sender, EventArgs e)
@@ -276,7 +276,7 @@ namespace calleTo
                 ShownFilterEnv.T3 = tbFilter_T3.Value;
                 Update_Envelope(true);
             }
-            lFilter_T3_2.Text = Tenths(tbFilter_T3.Value);
+            lFilter_T3_2.Text = Conversions.IntToStr10(tbFilter_T3.Value);
         }
 
         private void tbFilter_T4_ValueChanged(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace calleTo
                 ShownFilterEnv.T4 = tbFilter_T4.Value;
                 Update_Envelope(true);
             }
-            lFilter_T4_2.Text = Tenths(tbFilter_T4.Value);
+            lFilter_T4_2.Text = Conversions.IntToStr10(tbFilter_T4.Value);
         }
 
         private void tbFilter_L1_ValueChanged(object sender, EventArgs e)
@@ -296,7 +296,7 @@ namespace calleTo
                 ShownFilterEnv.L1 = tbFilter_L1.Value;
                 Update_Envelope(true);
             }
-            lFilter_L1_2.Text = Tenths(tbFilter_L1.Value);
+            lFilter_L1_2.Text = Conversions.IntToStr10(tbFilter_L1.Value);
         }
 
         private void tbFilter_L2_ValueChanged(object sender, EventArgs e)
@@ -306,7 +306,7 @@ namespace calleTo
                 ShownFilterEnv.L2 = tbFilter_L2.Value;
                 Update_Envelope(true);
             }
-            lFilter_L2_2.Text = Tenths(tbFilter_L2.Value);
+            lFilter_L2_2.Text = Conversions.IntToStr10(tbFilter_L2.Value);
         }
 
         private void tbFilter_L3_ValueChanged(object sender, EventArgs e)
@@ -316,7 +316,7 @@ namespace calleTo
                 ShownFilterEnv.L3 = tbFilter_L3.Value;
                 Update_Envelope(true);
             }
-            lFilter_L3_2.Text = Tenths(tbFilter_L3.Value);
+            lFilter_L3_2.Text = Conversions.IntToStr10(tbFilter_L3.Value);
         }
 
         // The wiring names this handler with a capital I.
@@ -327,7 +327,7 @@ namespace calleTo
                 ShownFilterEnv.L4 = tbFilter_L4.Value;
                 Update_Envelope(true);
             }
-            lFilter_L4_2.Text = Tenths(tbFilter_L4.Value);
+            lFilter_L4_2.Text = Conversions.IntToStr10(tbFilter_L4.Value);
         }
 
         #endregion

@@ -644,21 +644,7 @@ namespace calleTo
                 {
                     foreach (Instrument instr in Glob.ListInstruments)
                     {
-                        instr.UseReverb = cbUseReverb.Checked;
-                        instr.ReverbConfig = cbReverbConfig.SelectedIndex;
-                        instr.ReverbRoomSize = tbReverbRoomSize.Value;
-                        instr.ReverbDamping = tbReverbDamping.Value;
-                        instr.ReverbDryWet = tbReverbDryWet.Value;
-                        instr.ReverbEarlyReflections = Conversions.BoolToInt(cbReverbEarlyReflections.Checked);
-                        instr.ReverbDiffusers = cbReverbDiffusers.SelectedIndex;
-                        instr.ReverbFBF = Conversions.BoolToInt(cbReverbFBF.Checked);
-                        instr.ReverbFBFfreq = sliderReverbFBFfreq.Value;
-                        instr.ReverbUseGate = cbReverbUseGate.Checked;
-                        instr.ReverbGateHold = tbReverbGateHold.Value;
-                        instr.ReverbGateRelease = tbReverbGateRelease.Value;
-                        instr.ReverbUseEQ = cbReverbUseEQ.SelectedIndex;
-                        instr.ReverbHPF = tbReverbHPF.Value;
-                        instr.ReverbLPF = tbReverbLPF.Value;
+                        ReverbToInstrument(instr);
                     }
                 }
             }
@@ -773,7 +759,7 @@ namespace calleTo
                 if (int.Parse(File.ReadLine()) > revFileVersion)
                 {
                     File.Close();
-                    MessageBox.Show("This file is made with a newer version of calleTo. To use it, install the latest version.", "Error");
+                    MessageBox.Show(Glob.MsgNewerVersion, "Error");
                     return;
                 }
                 cbUseReverb.Checked = Conversions.StringToBool(File.ReadLine());

@@ -518,7 +518,7 @@ namespace calleTo
                     {
                         SetWaveCombinerData(WCTimeRow(n), op, Glob.MinMax((int)Math.Round(ScaleTimesBase[n] * sliderWC_EGs_Scale_Times.Value / 500.0), 0, 1000));
                         WCEGTimeSliders[n].Value = GetWaveCombinerDataInt(WCTimeRow(n), op);
-                        WCEGTimeLabels[n].Text = Tenths(WCEGTimeSliders[n].Value);
+                        WCEGTimeLabels[n].Text = Conversions.IntToStr10(WCEGTimeSliders[n].Value);
                     }
                 }
                 finally

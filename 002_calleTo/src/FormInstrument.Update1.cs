@@ -8,14 +8,6 @@ namespace calleTo
 {
     public partial class FormInstrument
     {
-        /// <summary>
-        /// Value labels show sliders that store tenths (0..1000) as 0..100.
-        /// </summary>
-        private static string Tenths(int v)
-        {
-            return (v / 10f).ToString(CultureInfo.InvariantCulture);
-        }
-
         private void ShowHint(string s)
         {
             lHint.Text = s;
@@ -78,22 +70,22 @@ namespace calleTo
             {
                 UpdatingEnvelopeSliders = false;
             }
-            lVol_T1_2.Text = Tenths(tbVol_T1.Value);
-            lVol_T2_2.Text = Tenths(tbVol_T2.Value);
-            lVol_T3_2.Text = Tenths(tbVol_T3.Value);
-            lVol_T4_2.Text = Tenths(tbVol_T4.Value);
-            lVol_L1_2.Text = Tenths(tbVol_L1.Value);
-            lVol_L2_2.Text = Tenths(tbVol_L2.Value);
-            lVol_L3_2.Text = Tenths(tbVol_L3.Value);
-            lVol_L4_2.Text = Tenths(tbVol_L4.Value);
-            lFilter_T1_2.Text = Tenths(tbFilter_T1.Value);
-            lFilter_T2_2.Text = Tenths(tbFilter_T2.Value);
-            lFilter_T3_2.Text = Tenths(tbFilter_T3.Value);
-            lFilter_T4_2.Text = Tenths(tbFilter_T4.Value);
-            lFilter_L1_2.Text = Tenths(tbFilter_L1.Value);
-            lFilter_L2_2.Text = Tenths(tbFilter_L2.Value);
-            lFilter_L3_2.Text = Tenths(tbFilter_L3.Value);
-            lFilter_L4_2.Text = Tenths(tbFilter_L4.Value);
+            lVol_T1_2.Text = Conversions.IntToStr10(tbVol_T1.Value);
+            lVol_T2_2.Text = Conversions.IntToStr10(tbVol_T2.Value);
+            lVol_T3_2.Text = Conversions.IntToStr10(tbVol_T3.Value);
+            lVol_T4_2.Text = Conversions.IntToStr10(tbVol_T4.Value);
+            lVol_L1_2.Text = Conversions.IntToStr10(tbVol_L1.Value);
+            lVol_L2_2.Text = Conversions.IntToStr10(tbVol_L2.Value);
+            lVol_L3_2.Text = Conversions.IntToStr10(tbVol_L3.Value);
+            lVol_L4_2.Text = Conversions.IntToStr10(tbVol_L4.Value);
+            lFilter_T1_2.Text = Conversions.IntToStr10(tbFilter_T1.Value);
+            lFilter_T2_2.Text = Conversions.IntToStr10(tbFilter_T2.Value);
+            lFilter_T3_2.Text = Conversions.IntToStr10(tbFilter_T3.Value);
+            lFilter_T4_2.Text = Conversions.IntToStr10(tbFilter_T4.Value);
+            lFilter_L1_2.Text = Conversions.IntToStr10(tbFilter_L1.Value);
+            lFilter_L2_2.Text = Conversions.IntToStr10(tbFilter_L2.Value);
+            lFilter_L3_2.Text = Conversions.IntToStr10(tbFilter_L3.Value);
+            lFilter_L4_2.Text = Conversions.IntToStr10(tbFilter_L4.Value);
             UpdateVolCurveParam();
             UpdateFilterCurveParam();
             Update_Envelope(false);
@@ -187,7 +179,7 @@ namespace calleTo
             bool used = CurveUsesParam(Vol_EG.EnvelopeCurve);
             sliderVol_EG_Param.Enabled = used;
             lVol_EG_Param.Enabled = used;
-            lVol_EG_Param.Text = Tenths(sliderVol_EG_Param.Value);
+            lVol_EG_Param.Text = Conversions.IntToStr10(sliderVol_EG_Param.Value);
         }
 
         private void UpdateFilterCurveParam()
@@ -195,7 +187,7 @@ namespace calleTo
             bool used = CurveUsesParam(ShownFilterEnv.EnvelopeCurve);
             sliderFilter_EG_Param.Enabled = used;
             lFilter_EG_Param.Enabled = used;
-            lFilter_EG_Param.Text = Tenths(sliderFilter_EG_Param.Value);
+            lFilter_EG_Param.Text = Conversions.IntToStr10(sliderFilter_EG_Param.Value);
         }
 
         /// <summary>
@@ -356,9 +348,10 @@ namespace calleTo
 
         /// <summary>
         /// The rules of UpdateWC_FilterResonance: no resonance for type 10 (1-P low pass), a gain
-        /// of -10..10 dB for the shelf and peak types 4..6, tenths otherwise.
+        /// of -10..10 dB for the shelf and peak types 4..6, tenths otherwise. FormDistortionFilters
+        /// uses it too.
         /// </summary>
-        private static void UpdateFilterRes(ComboBox type, TrackBar res, Label caption, Label value)
+        internal static void UpdateFilterRes(ComboBox type, TrackBar res, Label caption, Label value)
         {
             bool vis = type.SelectedIndex != 10;
             caption.Visible = vis;
@@ -370,7 +363,7 @@ namespace calleTo
             }
             else
             {
-                value.Text = Tenths(res.Value);
+                value.Text = Conversions.IntToStr10(res.Value);
             }
         }
 
@@ -419,17 +412,17 @@ namespace calleTo
 
         private void UpdateDistortionAttack()
         {
-            lDistortionAttack2.Text = Tenths(tbDistortionAttack.Value);
+            lDistortionAttack2.Text = Conversions.IntToStr10(tbDistortionAttack.Value);
         }
 
         private void UpdateDistortionHold()
         {
-            lDistortionHold2.Text = Tenths(tbDistortionHold.Value);
+            lDistortionHold2.Text = Conversions.IntToStr10(tbDistortionHold.Value);
         }
 
         private void UpdateDistortionDecay()
         {
-            lDistortionDecay2.Text = Tenths(tbDistortionDecay.Value);
+            lDistortionDecay2.Text = Conversions.IntToStr10(tbDistortionDecay.Value);
         }
 
         private void UpdateDistortionWarpX()
@@ -630,7 +623,7 @@ namespace calleTo
         /// </summary>
         private void UpdateDelayTime()
         {
-            lDelayTime3.Text = Tenths(tbDelayTime.Value);
+            lDelayTime3.Text = Conversions.IntToStr10(tbDelayTime.Value);
         }
 
         private void UpdateDelayDecayFactor()
@@ -650,7 +643,7 @@ namespace calleTo
 
         private void UpdateDelayFilterRes()
         {
-            lDelayFilterRes2.Text = Tenths(sliderDelayFilterRes.Value);
+            lDelayFilterRes2.Text = Conversions.IntToStr10(sliderDelayFilterRes.Value);
         }
 
         /// <summary>
@@ -685,7 +678,7 @@ namespace calleTo
             }
             else
             {
-                gain.Text = Tenths(tb.Value);
+                gain.Text = Conversions.IntToStr10(tb.Value);
             }
         }
 

@@ -223,16 +223,16 @@ namespace calleTo
                         WCEGLevelChecks[n].Checked = v != -1;
                     }
                     WCEGLevelSliders[n].Value = Glob.MinMax(v, 0, 1000);
-                    WCEGLevelLabels[n].Text = Tenths(WCEGLevelSliders[n].Value);
+                    WCEGLevelLabels[n].Text = Conversions.IntToStr10(WCEGLevelSliders[n].Value);
                     if (n > 1)
                     {
                         WCEGTimeSliders[n].Value = Glob.MinMax(GetWaveCombinerDataInt(WCTimeRow(n), op), 0, 1000);
-                        WCEGTimeLabels[n].Text = Tenths(WCEGTimeSliders[n].Value);
+                        WCEGTimeLabels[n].Text = Conversions.IntToStr10(WCEGTimeSliders[n].Value);
                     }
                 }
                 cbWC_EGs_Curve.SelectedIndex = Glob.MinMax(WCEnvelopeCurve(op), 0, cbWC_EGs_Curve.Items.Count - 1);
                 sliderWC_EGs_Param.Value = Glob.MinMax(GetWaveCombinerDataInt(Constants.wcpEnvelopeParam, op), 0, 1000);
-                lWC_EGs_Param.Text = Tenths(sliderWC_EGs_Param.Value);
+                lWC_EGs_Param.Text = Conversions.IntToStr10(sliderWC_EGs_Param.Value);
                 ScaleTimesBase = null;
                 sliderWC_EGs_Scale_Times.Value = 500;
             }
@@ -253,7 +253,7 @@ namespace calleTo
             {
                 SetWaveCombinerData(WCLevelRow(n), CurrentWCOperator, WCEGLevelSliders[n].Value);
             }
-            WCEGLevelLabels[n].Text = Tenths(WCEGLevelSliders[n].Value);
+            WCEGLevelLabels[n].Text = Conversions.IntToStr10(WCEGLevelSliders[n].Value);
             Update_Current_WC_Envelope();
         }
 
@@ -263,7 +263,7 @@ namespace calleTo
             {
                 SetWaveCombinerData(WCTimeRow(n), CurrentWCOperator, WCEGTimeSliders[n].Value);
             }
-            WCEGTimeLabels[n].Text = Tenths(WCEGTimeSliders[n].Value);
+            WCEGTimeLabels[n].Text = Conversions.IntToStr10(WCEGTimeSliders[n].Value);
             Update_Current_WC_Envelope();
         }
 
@@ -342,7 +342,7 @@ namespace calleTo
                 if (int.Parse(sr.ReadLine()) > envFileVersion)
                 {
                     sr.Close();
-                    MessageBox.Show("This file is made with a newer version of calleTo. To use it, install the latest version.", "Error");
+                    MessageBox.Show(Glob.MsgNewerVersion, "Error");
                     return;
                 }
                 for (int op = 1; op <= 12; op++)
