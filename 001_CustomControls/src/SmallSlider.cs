@@ -129,12 +129,11 @@ namespace CustomControls {
             // and size.
             pbSliderOld.Visible= false;
             this.Controls.Add( pbSlider );
-            pbSlider.Location= new Point( 3, 3 );
-            // Anchored on all sides, so it resizes with the control; the paint and mouse maths
-            // read its client size.
-            pbSlider.Anchor= AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            pbSlider.Width= 136;
-            pbSlider.Height= 16;
+            // Docked to fill inside a 3-pixel padding, so it stays 3 pixels inside the control on
+            // every side at whatever size the control gets; the paint and mouse maths read its
+            // client size.
+            this.Padding= new Padding( 3 );
+            pbSlider.Dock= DockStyle.Fill;
             pbSlider.BackColor= Color.Aqua;
             pbSlider.MouseDown += new MouseEventHandler( this.pbSlider_MouseDown );
             pbSlider.MouseUp += new MouseEventHandler( this.pbSlider_MouseUp );

@@ -21,6 +21,8 @@ namespace calleTo
                 // that WavSettings holds the current on-screen waveform when it is copied.
                 SaveSampleWaveform();
 
+                Glob.SaveUndo(NewInstrument ? "New instrument" : "Edit instrument");
+
                 // For a new sound, a blank Instrument is inserted at Index before any field is
                 // written. Every later line addresses Glob.ListInstruments[Index], so Index must
                 // be a valid insert position (0..Count) here and a valid element index for an

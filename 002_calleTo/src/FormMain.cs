@@ -266,6 +266,7 @@ namespace calleTo
         private void menuEditUndoItem_Click(object sender, EventArgs e)
         {
             Glob.LoadUndo((int)((ToolStripMenuItem)sender).Tag);
+            nudTempo.Value = Math.Max(nudTempo.Minimum, Math.Min(nudTempo.Maximum, Glob.Tempo));
             UpdateGrid();
         }
 
@@ -396,9 +397,10 @@ namespace calleTo
                 lbLog.Items.Clear();
                 foreach (string s in Glob.slLog) lbLog.Items.Add(s);
                 LogCount = Glob.slLog.Count;
+                // Scrolled before EndUpdate: under Mono a TopIndex set after it leaves the box blank.
+                if (lbLog.Items.Count > 0) lbLog.TopIndex = lbLog.Items.Count - 1;
                 lbLog.EndUpdate();
             }
-            if (lbLog.Items.Count > 0) lbLog.TopIndex = lbLog.Items.Count - 1;
         }
 
         private void InitializeComponent()

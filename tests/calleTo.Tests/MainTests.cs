@@ -66,5 +66,26 @@ namespace calleTo.Tests {
             }
             Glob.Stop = false;
         }
+
+        [Fact]
+        public void UndoBringsBackWhatTheEditorsOkChangedAndItsTempo() {
+            using (var form = new FormMain()) {
+                form.Show();
+                Application.DoEvents();
+                Glob.ListInstruments.Clear();
+                Glob.AddInstrument("Snare");
+                Glob.Tempo = 90;
+                UI.Steps(UI.On("FormInstrument", f => { UI.Get<TextBox>(f, "tbName").Text = "Rim"; UI.Click(f, "btOK"); }));
+                UI.Call(form, "EditInstrument", 0, false);
+                Assert.Equal("Rim", Glob.ListInstruments[0].Name);
+                Assert.Equal("Edit instrument", Glob.UndoCmd[0]);
+                UI.Get<NumericUpDown>(form, "nudTempo").Value = 150;
+                UI.Call(form, "menuEditUndoItem_Click", new ToolStripMenuItem { Tag = 0 }, System.EventArgs.Empty);
+                Assert.Equal("Snare", Glob.ListInstruments[0].Name);
+                Assert.Equal(90, UI.Get<NumericUpDown>(form, "nudTempo").Value);
+                form.Close();
+            }
+            Glob.Stop = false;
+        }
     }
 }

@@ -39,5 +39,19 @@ namespace calleTo.Tests {
             key(Keys.End);
             Assert.Equal(0, slider.Value);
         }
+
+        [Fact]
+        public void BoxStaysThreePixelsInsideAVerticalSliderOnAShownForm() {
+            using (var form = new Form()) {
+                var slider = new SmallSlider { Vertical = true };
+                form.Controls.Add(slider);
+                form.Show();
+                slider.Size = new System.Drawing.Size(32, 162);
+                Application.DoEvents();
+                Control box = null;
+                foreach (Control c in slider.Controls) if (c.GetType().Name == "SelectablePictureBox") box = c;
+                Assert.Equal(new System.Drawing.Rectangle(3, 3, 26, 156), box.Bounds);
+            }
+        }
     }
 }
