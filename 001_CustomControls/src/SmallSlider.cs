@@ -337,6 +337,8 @@ namespace CustomControls {
                         e.Graphics.FillRectangle( Brush1, pbSlider.ClientRectangle.Left + 2, SliderPositionVertical - 2, pbSlider.ClientRectangle.Width - 4, 4 );
                     }
                 }
+            Brush1.Dispose();
+            Pen1.Dispose();
         }
 
         private void pbSlider_MouseDoubleClick( object sender, MouseEventArgs e ) {
