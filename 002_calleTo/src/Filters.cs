@@ -81,6 +81,8 @@ namespace calleTo
             out3 = 0;
             z1 = 0;
             z2 = 0;
+            svf_low = 0;
+            svf_band = 0;
             Value = 0;
         }
 
@@ -105,6 +107,7 @@ namespace calleTo
                 // Ladder resonance is kept on the 0..1 scale by converting the value back to a
                 // percent and dividing by 1000.
                 ladderResonance = Glob.ResonanceValueToPercent(resonance) / 1000.0;
+                SvfResonance = ladderResonance;
                 UpdateFilterSettings();
             }
         }
@@ -117,6 +120,7 @@ namespace calleTo
                 resonance = newResonance;
                 // The percent is the 0..1000 scale; 500 gives a ladder resonance of 0.5.
                 ladderResonance = value / 1000.0;
+                SvfResonance = value / 1000.0;
                 if (filterType == ftBiquadLowShelf || filterType == ftBiquadHighShelf || filterType == ftBiquadPeak)
                 {
                     // Gain follows resonance only for shelf and peak types; other types keep the

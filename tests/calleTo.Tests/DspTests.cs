@@ -155,6 +155,23 @@ namespace calleTo.Tests
         }
 
         [Fact]
+        public void SvfResonanceSetLaterActsAsTheResonanceGivenAtTheStart()
+        {
+            Filters set = new Filters(1000, 44100, Filters.ftSvfBandPass, 0), given = new Filters(1000, 44100, Filters.ftSvfBandPass, 900);
+            set.SetResonancePercent(900);
+            float[] a = Sine(1000, 44100, 4410), b = Sine(1000, 44100, 4410);
+            for (int i = 0; i < a.Length; i++)
+            {
+                set.Update(a[i]);
+                given.Update(b[i]);
+                a[i] = (float)set.Value;
+                b[i] = (float)given.Value;
+            }
+            Assert.Equal(b, a);
+            Assert.True(Peak(a, 2205) > 5);
+        }
+
+        [Fact]
         public void EqualizerPeakBandBoostsItsFrequencyByItsGain()
         {
             List<int> eq = null;
