@@ -98,7 +98,7 @@ namespace calleTo
             {
                 cr = dgvWaveCombiner.CurrentCell.RowIndex;
                 cc = dgvWaveCombiner.CurrentCell.ColumnIndex;
-                if (cr >= 0 && cc >= 0 && cc < 13 && Array.IndexOf(new[] { 1, 4, 5, 7, 21, 23, 24, 26, 28, 31 }, cr) < 0)
+                if (cr >= 0 && cc >= 0 && cc < 13 && Array.IndexOf(new[] { 1, 5, 7, 21, 23, 24, 26, 28, 31 }, cr) < 0)
                 {
                     a = cr == 0 ? 0.1 : (cr == 6 ? -100 : 0);
                     b = cr == 0 ? 5000.1 : 100;

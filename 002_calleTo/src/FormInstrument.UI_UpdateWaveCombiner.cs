@@ -589,7 +589,7 @@ namespace calleTo
                         return;
                 }
                  
-                if (cr == 4 || cr == 24 || cr == 26 || cr == 28)
+                if (cr == 7 || cr == 24 || cr == 26 || cr == 28)
                 {
                     return;
                 }

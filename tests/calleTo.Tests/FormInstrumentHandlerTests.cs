@@ -103,6 +103,26 @@ namespace calleTo.Tests
         }
 
         [Fact]
+        public void ValueSliderShowsAndSetsTheFoldOfTheClickedOperator()
+        {
+            int shown = -1;
+            FormInstrument f = Edit(x =>
+            {
+                DataGridView grid = UI.Get<DataGridView>(x, "dgvWaveCombiner");
+                TrackBar slider = UI.Get<TrackBar>(x, "tbWaveCombinerValue");
+                grid.Rows[4].Cells[2].Value = "25";
+                grid.CurrentCell = grid.Rows[4].Cells[2];
+                UI.Call(x, "dgvWaveCombiner_CellClick", grid, new DataGridViewCellEventArgs(2, 4));
+                shown = slider.Value;
+                slider.Value = 500;
+            });
+
+            Assert.Equal(250, shown);
+            Assert.Equal(500, Glob.ListInstruments[0].SampleWaveform.WaveCombiner[2].Folding);
+            f.Dispose();
+        }
+
+        [Fact]
         public void EnvelopeIsDrawnAsItIsPlayed()
         {
             FormInstrument f = new FormInstrument();
