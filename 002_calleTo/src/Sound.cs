@@ -101,13 +101,20 @@ namespace calleTo
                     reader.ReadInt32();
                     reader.ReadInt16();
                     wBitsPerSample = reader.ReadInt16();
-                    if (chunkSize == 18)
+                    if (chunkSize > 16)
                     {
-                        extra = reader.ReadInt16();
+                        extra = chunkSize - 16 + (chunkSize & 1);
                         reader.ReadBytes(extra);
                     }
-                    reader.ReadInt32();
+                    // Chunks other than "data" (for example list or fact) are skipped.
+                    int chunkId = reader.ReadInt32();
                     totalbytes = reader.ReadInt32();
+                    while (chunkId != 0x61746164)
+                    {
+                        reader.ReadBytes(totalbytes + (totalbytes & 1));
+                        chunkId = reader.ReadInt32();
+                        totalbytes = reader.ReadInt32();
+                    }
                     wavData = reader.ReadBytes(totalbytes);
                     loaded = true;
                     fs.Close();
@@ -387,6 +394,7 @@ namespace calleTo
             Thread t = new Thread(delegate ()
             {
                 int stop = 0, Index = 0;
+                bool claimed = false;
                 double interval = 10;
                 double delta = 0;
                 double VolumeIncrease = 1.0;
@@ -408,6 +416,7 @@ namespace calleTo
                                 Index = InstancePointer;
                             }
                             SoundEffectInstances[Index].Ready = false;
+                            claimed = true;
                             SoundEffectInstances[Index].Stop = false;
                             SoundEffectInstances[Index].StopFast = false;
                             InstancePointer++;
@@ -417,7 +426,7 @@ namespace calleTo
                             }
                         }
                     }
-                    if (!StopAll && !Glob.Stop)
+                    if (claimed && !StopAll && !Glob.Stop)
                     {
                         // The normal tick is 1/100 of the sound's length. With delta 0, the volume
                         // simply stays at Volume, clamped to 0..1.
@@ -474,7 +483,7 @@ namespace calleTo
                         }
                     }
                     // Marking the instance Ready returns it to the pool and lets Dispose proceed.
-                    if(SoundEffectInstances[Index] != null)
+                    if(claimed && SoundEffectInstances[Index] != null)
                     {
                         SoundEffectInstances[Index].Ready = true;
                     }

@@ -181,6 +181,27 @@ namespace calleTo.Tests
         }
 
         [Fact]
+        public void WaveFileWithAnFmtExtensionAndAListChunkLoadsOnlyItsSamples()
+        {
+            string name = Path.Combine(Path.GetTempPath(), "calleto-list-" + Guid.NewGuid().ToString("N"));
+            // 0.1 s of 16-bit stereo at 44100 Hz, after an 18-byte fmt chunk and a LIST chunk
+            using (BinaryWriter w = new BinaryWriter(File.Create(name + ".wav")))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(4 + 26 + 12 + 8 + 4410 * 4); w.Write("WAVEfmt ".ToCharArray());
+                w.Write(18); w.Write((short)1); w.Write((short)2); w.Write(44100); w.Write(176400); w.Write((short)4); w.Write((short)16); w.Write((short)0);
+                w.Write("LIST".ToCharArray()); w.Write(4); w.Write("INFO".ToCharArray());
+                w.Write("data".ToCharArray()); w.Write(4410 * 4);
+                for (int i = 0; i < 4410 * 2; i++) w.Write((short)(i % 200 * 100 - 10000));
+            }
+            Instrument instr = new Instrument();
+            instr.SampleWaveform.UseWaveform = false;
+            instr.SampleWaveform.Filename = name;
+            SoundEffect effect = (SoundEffect)Field(NewSound(instr), "soundEffect");
+            File.Delete(name + ".wav");
+            Assert.Equal(0.1, effect.Duration.TotalSeconds, 3);
+        }
+
+        [Fact]
         public void StopEndsAPlayingInstance()
         {
             object sound = NewSound(Synth(5000));
