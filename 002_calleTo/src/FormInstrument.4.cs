@@ -91,12 +91,7 @@ namespace calleTo
                     br.ReadInt32();
                     br.ReadInt16();
                     br.ReadInt16();
-                    if (chunkSize == 18)
-                    {
-                        br.ReadBytes(br.ReadInt16());
-                    }
-                    br.ReadInt32();
-                    buffer = br.ReadBytes(br.ReadInt32());
+                    buffer = br.ReadBytes(SampleUtils.SkipToData(br, chunkSize));
                 }
             }
             SampleUtils.UnpackSample(ref buffer, ref bufferL, ref bufferR, sampleChannels);

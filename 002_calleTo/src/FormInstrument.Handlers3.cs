@@ -341,7 +341,7 @@ namespace calleTo
             {
                 br = new BinaryReader(File.OpenRead(file));
                 // The header as UpdateWaveform reads it: RIFF, size, WAVE, "fmt ", fmt size, format,
-                // channels, rate, byte rate, block align, bits, an optional extension, "data", size.
+                // channels, rate, byte rate, block align, bits, then the data chunk after any others.
                 br.ReadInt32();
                 br.ReadInt32();
                 br.ReadInt32();
@@ -353,12 +353,7 @@ namespace calleTo
                 br.ReadInt32();
                 br.ReadInt16();
                 br.ReadInt16();
-                if (fmtSize == 18)
-                {
-                    br.ReadBytes(br.ReadInt16());
-                }
-                br.ReadInt32();
-                frames = br.ReadInt32() / (2 * Math.Max(1, channels));
+                frames = SampleUtils.SkipToData(br, fmtSize) / (2 * Math.Max(1, channels));
                 left = new short[frames];
                 for (int i = 0; i < frames; i++)
                 {

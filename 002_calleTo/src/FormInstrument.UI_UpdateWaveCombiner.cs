@@ -692,18 +692,9 @@ namespace calleTo
                             br.ReadInt32();
                             br.ReadInt16();
                             br.ReadInt16();
-                            // An fmt chunk of 18 bytes carries a size-prefixed extension, which
-                            // has to be consumed before the data chunk header can be read.
-                            if (readBytes == 18)
-                            {
-                                // Read any extra values
-                                readBytes = br.ReadInt16();
-                                d = br.ReadBytes(readBytes);
-                            }
-                            // The data chunk id is skipped. Its 32-bit length gives the number of
-                            // sample bytes to read.
-                            br.ReadInt32();
-                            dataLength = br.ReadInt32();
+                            // The rest of the fmt chunk and any chunk before "data" are skipped.
+                            // The data chunk's length gives the number of sample bytes to read.
+                            dataLength = SampleUtils.SkipToData(br, readBytes);
                             d = br.ReadBytes(dataLength);
                             waveFormCreated = true;
                             titleStream.Close();

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace calleTo
 {
@@ -23,6 +24,26 @@ namespace calleTo
                 DataL[i] = (short)(Wav[i * step] | (Wav[i * step + 1] << 8));
                 DataR[i] = Channels == 1 ? DataL[i] : (short)(Wav[i * step + 2] | (Wav[i * step + 3] << 8));
             }
+        }
+
+        /// <summary>
+        /// Reads on from the 16 fixed bytes of a fmt chunk of fmtSize bytes: skips the rest of it
+        /// and every chunk before "data" (list or fact, for example), and returns the length in
+        /// bytes of the data chunk, whose samples come next.
+        /// </summary>
+        public static int SkipToData(BinaryReader reader, int fmtSize)
+        {
+            int chunkId, chunkSize;
+            reader.ReadBytes(fmtSize - 16 + (fmtSize & 1));
+            chunkId = reader.ReadInt32();
+            chunkSize = reader.ReadInt32();
+            while (chunkId != 0x61746164)
+            {
+                reader.ReadBytes(chunkSize + (chunkSize & 1));
+                chunkId = reader.ReadInt32();
+                chunkSize = reader.ReadInt32();
+            }
+            return chunkSize;
         }
 
         public static void GetMaxLevels(ref float[] DataL, ref float[] DataR, out float MaxL, out float MaxR)

@@ -39,7 +39,6 @@ namespace calleTo
             int wFormatTag = 2;
             int nSamplesPerSec = 44100;
             int wBitsPerSample = 16;
-            int extra;
             int totalbytes = 0;
             string Filename = "";
             float maxPeakL = 0;
@@ -101,20 +100,8 @@ namespace calleTo
                     reader.ReadInt32();
                     reader.ReadInt16();
                     wBitsPerSample = reader.ReadInt16();
-                    if (chunkSize > 16)
-                    {
-                        extra = chunkSize - 16 + (chunkSize & 1);
-                        reader.ReadBytes(extra);
-                    }
                     // Chunks other than "data" (for example list or fact) are skipped.
-                    int chunkId = reader.ReadInt32();
-                    totalbytes = reader.ReadInt32();
-                    while (chunkId != 0x61746164)
-                    {
-                        reader.ReadBytes(totalbytes + (totalbytes & 1));
-                        chunkId = reader.ReadInt32();
-                        totalbytes = reader.ReadInt32();
-                    }
+                    totalbytes = SampleUtils.SkipToData(reader, chunkSize);
                     wavData = reader.ReadBytes(totalbytes);
                     loaded = true;
                     fs.Close();
