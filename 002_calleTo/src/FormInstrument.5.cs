@@ -808,6 +808,8 @@ namespace calleTo
             // Draw pointer
             e.Graphics.DrawLine(blackPen, VectorControlX - 5, VectorControlY, VectorControlX + 5, VectorControlY);
 			e.Graphics.DrawLine(blackPen, VectorControlX, VectorControlY - 5, VectorControlX, VectorControlY + 5);
+            blackPen.Dispose();
+            grayPen.Dispose();
 		}
 
 		private void pbVectorControl_MouseDown(object sender, MouseEventArgs e)

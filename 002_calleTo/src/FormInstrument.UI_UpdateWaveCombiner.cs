@@ -997,6 +997,8 @@ namespace calleTo
 
                 Glob.FastMode = false;
             }
+            pen1.Dispose();
+            pen2.Dispose();
         }
 
         /// <summary>

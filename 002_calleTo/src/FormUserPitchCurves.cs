@@ -88,6 +88,8 @@ namespace calleTo
 			}
 			pbCurve.Image = (Image)DrawArea;
 			G.Dispose();
+			LGray.Dispose();
+			LWhite.Dispose();
 
 			return;
 		}

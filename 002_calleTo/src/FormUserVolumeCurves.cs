@@ -241,6 +241,7 @@ namespace calleTo
             g.DrawCurve(p, ControlPoints);
             pbCurve.Image = DrawArea;
             g.Dispose();
+            p.Dispose();
         }
         /// <summary>
         /// Starts with no slot selected and a straight line (0, 32, 64, 95, 127). Presets are
