@@ -6,7 +6,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 5: the effects, through the Glob entry points the sound chain calls, on short
+    /// The effects, through the Glob entry points the sound chain calls, on short
     /// generated signals, and the rules they rest on (curves, levels, PCM packing).
     /// </summary>
     public class DspTests

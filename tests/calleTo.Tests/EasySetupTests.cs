@@ -10,7 +10,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 14: the easy setup wizard, driven through its buttons. Notes go in through the
+    /// The easy setup wizard, driven through its buttons. Notes go in through the
     /// Enter MIDI event dialog and are picked up by the wizard's timer step; the modal dialogs it
     /// opens are answered from a timer. In the Glob collection, since it rebuilds Glob.ListInstruments.
     /// </summary>

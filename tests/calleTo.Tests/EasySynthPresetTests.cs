@@ -10,7 +10,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 10: the drum tabs of the easy drum synthesizer, their presets and setting files. The
+    /// The drum tabs of the easy drum synthesizer, their presets and setting files. The
     /// dialog is shown (its Shown handler sets it up), driven through its own members, and each
     /// play is caught as a .wav by the XNA stand-in (CALLETO_AUDIO_OUT). The collection keeps it
     /// from running beside the other form tests.

@@ -9,7 +9,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 9: the easy drum synthesizer's start-up, its writes into the wave combiner, the
+    /// The easy drum synthesizer's start-up, its writes into the wave combiner, the
     /// slider handlers, the cymbal grids and the per-drum setting files. The dialog is shown (its
     /// Shown handler sets it up) and driven through its own members.
     /// </summary>

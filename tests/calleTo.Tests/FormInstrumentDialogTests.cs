@@ -7,7 +7,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 13: the dialogs the instrument editor opens. Each is driven from its button in the
+    /// The dialogs the instrument editor opens. Each is driven from its button in the
     /// editor, and the editor is closed with OK, so the test reads what reaches the instrument.
     /// Uses the UI helper of FormsTests.cs; in the Glob collection, since it sets
     /// Glob.ListInstruments and Memory.

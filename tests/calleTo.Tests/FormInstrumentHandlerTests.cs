@@ -10,7 +10,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 12: FormInstrument's handlers and the methods that show and draw its values. Uses the
+    /// FormInstrument's handlers and the methods that show and draw its values. Uses the
     /// UI helper of FormsTests.cs; in the Glob collection, since it sets Glob.ListInstruments and
     /// the MIDI ports.
     /// </summary>

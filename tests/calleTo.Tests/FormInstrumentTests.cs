@@ -8,7 +8,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 11: the instrument editor's data in and out (Shown / OK), its WAV export and the
+    /// The instrument editor's data in and out (Shown / OK), its WAV export and the
     /// .eis instrument files of InstrumentData. Uses the UI helper of FormsTests.cs.
     /// </summary>
     [Collection("Glob")]

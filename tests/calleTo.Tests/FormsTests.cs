@@ -87,7 +87,7 @@ namespace calleTo.Tests
     }
 
     /// <summary>
-    /// Issue 8: pitch sequences, user curves, counters and the value editors.
+    /// Pitch sequences, user curves, counters and the value editors.
     /// </summary>
     [Collection("Glob")]
     public class FormsTests

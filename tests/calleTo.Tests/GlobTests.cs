@@ -9,7 +9,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 3: Glob's settings, undo, log and registration, and the instrument data model. The
+    /// Glob's settings, undo, log and registration, and the instrument data model. The
     /// settings live in the (Mono) registry; every test that writes them removes the key again
     /// and puts the defaults back.
     /// </summary>

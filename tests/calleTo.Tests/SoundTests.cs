@@ -10,7 +10,7 @@ using Xunit;
 namespace calleTo.Tests
 {
     /// <summary>
-    /// Issue 6: an instrument's sound is rendered by Glob.CreateWaveForm or read from a .wav file,
+    /// An instrument's sound is rendered by Glob.CreateWaveForm or read from a .wav file,
     /// run through Sound and played through the XNA stand-in.
     /// </summary>
     [Collection("Glob")]
