@@ -809,7 +809,7 @@ namespace calleTo
         /// Time3 and Time4, then L4 held. Each segment's curve comes from CurveRiseFall and is
         /// kept in g.curve.
         /// </summary>
-        public static double aw(int z, ref List<List<CurvePoint>> UserCurves, ref Globals g)
+        public static double FilterEnvelopeLevel(int z, ref List<List<CurvePoint>> UserCurves, ref FilterEnvelopeState g)
         {
             Envelope e = g.EGF;
             double coeff;
@@ -837,7 +837,7 @@ namespace calleTo
             return MinMax(coeff, 0.0, 1000.0);
         }
 
-        private static double Segment(int z, int t0, int t1, int from, int to, ref List<List<CurvePoint>> UserCurves, ref Globals g)
+        private static double Segment(int z, int t0, int t1, int from, int to, ref List<List<CurvePoint>> UserCurves, ref FilterEnvelopeState g)
         {
             g.curve = calleTo.Curve.CurveRiseFall(g.EGF.EnvelopeCurve, from, to);
             return to + calleTo.Curve.CalcCurve((double)(z - t0) / (t1 - t0) * 1000.0, g.curve, g.param, ref UserCurves) / 1000.0 * (from - to);

@@ -241,7 +241,7 @@ namespace calleTo
 
         public static void ApplyFilterWithEG(ref float[] DataL, ref float[] DataR, int FilterType, float CutoffFrequency, int Resonance, Envelope EGF, int SampleRate, ref List<List<CurvePoint>> UserCurves)
         {
-            Globals g = default;
+            FilterEnvelopeState g = default;
             g.EGF = EGF;
             g.curve = 0;
             g.param = 0;
@@ -287,7 +287,7 @@ namespace calleTo
 
             for (int z = 0; z < l; z++)
             {
-                f1 = (float)aw(z, ref UserCurves, ref g);
+                f1 = (float)FilterEnvelopeLevel(z, ref UserCurves, ref g);
 
                 // The cutoff is scaled by f1 / 1000, so f1 = 500 with a 2000 Hz cutoff gives 1000
                 // Hz. The result is kept between 10 and 10010 Hz.

@@ -1,10 +1,11 @@
 namespace calleTo
 {
     /// <summary>
-    /// Working state of a filter envelope (Glob.ApplyFilterWithEG and Glob.aw): the envelope,
-    /// its segment end times in samples, and the curve and parameter of the current segment.
+    /// Working state of a filter envelope (Glob.ApplyFilterWithEG and Glob.FilterEnvelopeLevel):
+    /// the envelope, its segment end times in samples, and the curve and parameter of the current
+    /// segment.
     /// </summary>
-    public struct Globals
+    public struct FilterEnvelopeState
     {
         public Envelope EGF;
         public int curve;
