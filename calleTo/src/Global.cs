@@ -153,8 +153,8 @@ namespace calleTo
             bool UserCurveTag2 = false;
             bool UseComb = false;
             int CurrentCommand = 0;
-            int Commadparameter1Log = 0;
-            int Commadparameter2Log = 0;
+            int CommandParameter1 = 0;
+            int CommandParameter2 = 0;
             int comma_pos = 0;
             int index2 = 0;
             int CarrierCount = 0;
@@ -2448,8 +2448,8 @@ namespace calleTo
                                                 // the curves: parameter 1 selects the curve (0 to
                                                 // 86), parameter 2 sets the amount.
                                                 pd_curve = MinMax((int)Math.Round(MultiOscCommand3Parameter1[index] / 10.0), 0, 86);
-                                                Commadparameter2Log = (int)Math.Round(MultiOscCommand3Parameter2[index] * Math.Abs(ModValueCMD3p2));
-                                                w.OscTwoPiPos2[index] = Curve.CalcCurve(w.OscTwoPiPos2[index] * 1000, pd_curve, Commadparameter2Log, ref UserCurves) / 1000.0;
+                                                CommandParameter2 = (int)Math.Round(MultiOscCommand3Parameter2[index] * Math.Abs(ModValueCMD3p2));
+                                                w.OscTwoPiPos2[index] = Curve.CalcCurve(w.OscTwoPiPos2[index] * 1000, pd_curve, CommandParameter2, ref UserCurves) / 1000.0;
                                             }
 
                                             switch (w.WaveCombinerWaveform)
@@ -3171,12 +3171,12 @@ namespace calleTo
                                                     if (cmdIndex == 0)
                                                     {
                                                         CurrentCommand = MultiOscCommand1[index];
-                                                        Commadparameter1Log = MultiOscCommand1Parameter[index];
+                                                        CommandParameter1 = MultiOscCommand1Parameter[index];
                                                     }
                                                     else
                                                     {
                                                         CurrentCommand = MultiOscCommand2[index];
-                                                        Commadparameter1Log = MultiOscCommand2Parameter[index];
+                                                        CommandParameter1 = MultiOscCommand2Parameter[index];
                                                     }
 
                                                     switch (CurrentCommand)
@@ -3345,8 +3345,8 @@ namespace calleTo
                                                                 // Command 19 scales the amplitude and shifts it by
                                                                 // the same amount: 500 leaves it unchanged, 750
                                                                 // gives a gain of 0.5 with an offset of +0.5.
-                                                                SampleValueMulti = 1 - Math.Abs((Commadparameter1Log - 500) / 1000.0) * 2;
-                                                                levelOffset = (Commadparameter1Log - 500) / 1000.0 * 2;
+                                                                SampleValueMulti = 1 - Math.Abs((CommandParameter1 - 500) / 1000.0) * 2;
+                                                                levelOffset = (CommandParameter1 - 500) / 1000.0 * 2;
                                                                 w.MultiOscValue[index] = w.MultiOscValue[index] * SampleValueMulti;
                                                                 w.MultiOscValue[index] = w.MultiOscValue[index] + levelOffset;
                                                                 break;
@@ -3357,11 +3357,11 @@ namespace calleTo
                                                                 // Command 20 uses separate gains for positive and
                                                                 // negative values: 500 gives 1 and 1, 250 gives 1.5
                                                                 // and 0.5. An offset is added as well.
-                                                                SampleValueMulti = (1000 - Commadparameter1Log) / 1000.0;
+                                                                SampleValueMulti = (1000 - CommandParameter1) / 1000.0;
                                                                 SampleValueMultiNeg = 1 - SampleValueMulti;
                                                                 SampleValueMulti = SampleValueMulti * 2;
                                                                 SampleValueMultiNeg = SampleValueMultiNeg * 2;
-                                                                levelOffset = (Commadparameter1Log - 500) / 1000.0 * 2;
+                                                                levelOffset = (CommandParameter1 - 500) / 1000.0 * 2;
 
                                                                 if (w.MultiOscValue[index] > 0)
                                                                 {
@@ -3437,9 +3437,9 @@ namespace calleTo
                                                             }
                                                         case 25:
                                                             {
-                                                                if (Commadparameter1Log > 0)
+                                                                if (CommandParameter1 > 0)
                                                                 {
-                                                                    SampleValueMulti = Commadparameter1Log / 1000.0;
+                                                                    SampleValueMulti = CommandParameter1 / 1000.0;
 
                                                                     if (CommandMode(w.WaveCombinerWaveform, w.WaveMode) == 1)
                                                                     {
@@ -3473,9 +3473,9 @@ namespace calleTo
                                                             }
                                                         case 26:
                                                             {
-                                                                if (Commadparameter1Log > 0)
+                                                                if (CommandParameter1 > 0)
                                                                 {
-                                                                    SampleValueMulti = Commadparameter1Log / 1000.0;
+                                                                    SampleValueMulti = CommandParameter1 / 1000.0;
 
                                                                     if (CommandMode(w.WaveCombinerWaveform, w.WaveMode) == 1)
                                                                     {
@@ -3730,20 +3730,20 @@ namespace calleTo
                                                                 modulo2 = 100000;
                                                             }
 
-                                                            Commadparameter1Log = (int)Math.Round(MultiOscCommand3Parameter1[index] * Math.Abs(ModValueCMD3p1));
-                                                            Commadparameter2Log = (int)Math.Round(MultiOscCommand3Parameter2[index] * Math.Abs(ModValueCMD3p2));
+                                                            CommandParameter1 = (int)Math.Round(MultiOscCommand3Parameter1[index] * Math.Abs(ModValueCMD3p1));
+                                                            CommandParameter2 = (int)Math.Round(MultiOscCommand3Parameter2[index] * Math.Abs(ModValueCMD3p2));
 
                                                             if (CommandMode(w.WaveCombinerWaveform, w.WaveMode) == 1)
                                                             {
                                                                 number = (int)Math.Round(w.OscTwoPiPos2[index] * 100000);
                                                                 if (number >= modulo1 && number < modulo2)
                                                                 {
-                                                                    Command3.Process(StepCommand, ref w.MultiOscValue[index], old_val[index], Commadparameter1Log, Commadparameter2Log, modulo1, modulo2, number, 25000, 50000, 75000, 100000, FormantFilters[index], FiltersCarrierResonance[index], ref UserCurves);
+                                                                    Command3.Process(StepCommand, ref w.MultiOscValue[index], old_val[index], CommandParameter1, CommandParameter2, modulo1, modulo2, number, 25000, 50000, 75000, 100000, FormantFilters[index], FiltersCarrierResonance[index], ref UserCurves);
                                                                 }
                                                             }
                                                             else if (w.MultiOscPosPM[index] >= tik1 && w.MultiOscPosPM[index] < tik2)
                                                             {
-                                                                Command3.Process(StepCommand, ref w.MultiOscValue[index], old_val[index], Commadparameter1Log, Commadparameter2Log, tik1, tik2, w.MultiOscPosPM[index], w.MultiOscWavePos1[index], w.MultiOscWavePos2[index], w.MultiOscWavePos3[index], w.MultiOscWavePos4[index], FormantFilters[index], FiltersCarrierResonance[index], ref UserCurves);
+                                                                Command3.Process(StepCommand, ref w.MultiOscValue[index], old_val[index], CommandParameter1, CommandParameter2, tik1, tik2, w.MultiOscPosPM[index], w.MultiOscWavePos1[index], w.MultiOscWavePos2[index], w.MultiOscWavePos3[index], w.MultiOscWavePos4[index], FormantFilters[index], FiltersCarrierResonance[index], ref UserCurves);
                                                             }
                                                             // old_val holds the previous step's result for steps
                                                             // that need it.

@@ -272,7 +272,7 @@ namespace calleTo {
             initbuffers();
 
             tmr2 = 0;
-            float input, input2, xxx;
+            float input, input2, combInput;
 
             for (int sample = 0; (sample < nSamples2) && (quit == false); sample++) {
 
@@ -295,11 +295,11 @@ namespace calleTo {
 
                 // Both channels are summed into a mono feed for the combs; stereo comes only from
                 // the different delay lengths and the width mix.
-                xxx = (input + input2) * gain;
+                combInput = (input + input2) * gain;
 
                 for (int i = 0; i < numcombs; i++) {
-                    L += combL[i].process(xxx);
-                    R += combR[i].process(xxx);
+                    L += combL[i].process(combInput);
+                    R += combR[i].process(combInput);
                 }
 
                 for (int i = 0; i < numallpasses; i++) {
@@ -389,7 +389,7 @@ namespace calleTo {
 
         public static void update() {
 
-            float xxx = 1;
+            float feedbackSpread = 1;
 
             // Width 1 gives wet1 = wet and wet2 = 0; width 0 gives both wet / 2, a mono mix.
             wet1 = wet * ((width / 2) + 0.5f);
@@ -410,17 +410,17 @@ namespace calleTo {
             }
 
             for (int i = 0; i < combL.Count; i++) {
-                xxx = 1;
+                feedbackSpread = 1;
                 // Preset 1 spreads the feedback of combs 1 to 3 around the room value; comb 0
                 // keeps the plain value.
                 if (config == 1)
                     switch (i) {
-                        case 1: xxx = 1.027329f; break;
-                        case 2: xxx = 0.972671f; break;
-                        case 3: xxx = 0.949068f; break;
+                        case 1: feedbackSpread = 1.027329f; break;
+                        case 2: feedbackSpread = 0.972671f; break;
+                        case 3: feedbackSpread = 0.949068f; break;
                     }
-                combL[i].setfeedback(wet_value * xxx);
-                combR[i].setfeedback(wet_value * xxx);
+                combL[i].setfeedback(wet_value * feedbackSpread);
+                combR[i].setfeedback(wet_value * feedbackSpread);
             }
 
             for (int i = 0; i < combL.Count; i++) {
