@@ -905,7 +905,7 @@ namespace calleTo
         /// <summary>
         /// Wraps the position into the cycle and gives its quarter (1..4).
         /// </summary>
-        private static int CycleLevel(ref int pos, int p1, int p2, int p3, int p4)
+        private static int CycleQuarter(ref int pos, int p1, int p2, int p3, int p4)
         {
             if (p4 > 0)
             {
@@ -930,14 +930,14 @@ namespace calleTo
             return 4;
         }
 
-        public static void Osc1Level(ref WaveState w)
+        public static void Osc1Quarter(ref WaveState w)
         {
-            w.pOsc1_2 = CycleLevel(ref w.pOsc1_1, w.Osc1_WavePos1, w.Osc1_WavePos2, w.Osc1_WavePos3, w.Osc1_WavePos4);
+            w.pOsc1_2 = CycleQuarter(ref w.pOsc1_1, w.Osc1_WavePos1, w.Osc1_WavePos2, w.Osc1_WavePos3, w.Osc1_WavePos4);
         }
 
-        public static void Osc2Level(ref WaveState w)
+        public static void Osc2Quarter(ref WaveState w)
         {
-            w.pOsc2_2 = CycleLevel(ref w.pOsc2_1, w.Osc2_WavePos1, w.Osc2_WavePos2, w.Osc2_WavePos3, w.Osc2_WavePos4);
+            w.pOsc2_2 = CycleQuarter(ref w.pOsc2_1, w.Osc2_WavePos1, w.Osc2_WavePos2, w.Osc2_WavePos3, w.Osc2_WavePos4);
         }
 
         public static List<TimeLevel> EnvelopeList(int i, ref WaveState w)
@@ -1026,7 +1026,7 @@ namespace calleTo
         /// 0 "Fold": folded back again and again, 1 "Fold once": folded back once, 2 "Clip -> max":
         /// held at full level, 3 "Clip -> 0": set to 0. An amount of 0 leaves the value as it is.
         /// </summary>
-        public static void MultiVolLevel(int i, ref WaveState w)
+        public static void FoldOrClip(int i, ref WaveState w)
         {
             double amount = (w.MultiOscFolding[i] & 0x3FF) / 1000.0 * w.ModValueFoldingClipping;
             int mode = (w.MultiOscFolding[i] >> 10) & 3;

@@ -837,7 +837,7 @@ namespace calleTo
             LFO_Phase = 0;
 
             w.pOsc1_1 = 0;
-            // Phase segment index 1 means the first quarter of the cycle. Osc1_Start and Osc1Level
+            // Phase segment index 1 means the first quarter of the cycle. Osc1_Start and Osc1Quarter
             // keep it in step with pOsc1_1.
             w.pOsc1_2 = 1;
             w.pOsc2_1 = 0;
@@ -851,7 +851,7 @@ namespace calleTo
             if (w.WavSettings.Osc1Phase > 0)
             {
                 w.pOsc1_1 = (int)Math.Round(w.WavSettings.Osc1Phase / 100.0 * w.Osc1_WavePos4);
-                Osc1Level(ref w);
+                Osc1Quarter(ref w);
             }
 
             switch (w.WavSettings.Osc1Waveform)
@@ -1167,7 +1167,7 @@ namespace calleTo
                         }
                     }
 
-                    Osc1Level(ref w);
+                    Osc1Quarter(ref w);
 
                     Osc1Frequency = Osc1TargetFrequency;
                     Osc1CurrentFrequency = Osc1Frequency;
@@ -1226,7 +1226,7 @@ namespace calleTo
                     save_Osc1_T1b = Osc1CurrentFrequency;
 
                     Osc1_Start(ref w);
-                    Osc1Level(ref w);
+                    Osc1Quarter(ref w);
 
                     switch (w.WavSettings.Osc1Waveform)
                     {
@@ -1403,7 +1403,7 @@ namespace calleTo
                         }
                     }
 
-                    Osc2Level(ref w);
+                    Osc2Quarter(ref w);
 
                     Osc2CurrentFrequency = Osc2Frequency;
 
@@ -1450,7 +1450,7 @@ namespace calleTo
                     save_Osc2_T1b = Osc2CurrentFrequency;
 
                     Osc2_Start(ref w);
-                    Osc2Level(ref w);
+                    Osc2Quarter(ref w);
 
                     switch (w.WavSettings.Osc2Waveform)
                     {
@@ -2470,7 +2470,7 @@ namespace calleTo
                                                             w.MultiOscValue[index] = Math.Sin((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) * Math.PI + Math.PI); // 180° to 360°
                                                         }
 
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2522,7 +2522,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = (double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) - 1.0;
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2548,7 +2548,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = -((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]));
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2591,7 +2591,7 @@ namespace calleTo
                                                                     }
                                                             }
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2615,7 +2615,7 @@ namespace calleTo
                                                                 w.MultiOscValue[index] = 2 - w.MultiOscValue[index];
                                                             }
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2666,7 +2666,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = Math.Abs(w.MultiOscValue[index]);
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2691,7 +2691,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = -Math.Abs(Math.Sin((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) * 2 * Math.PI + Math.PI));
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2704,7 +2704,7 @@ namespace calleTo
                                                         w.MultiOscValue[index] = MultiOscNoise[index].NextValue(1.0);
                                                         FiltersCarriers[MultiFilterIndex[index]].Update(w.MultiOscValue[index]);
                                                         w.MultiOscValue[index] = FiltersCarriers[MultiFilterIndex[index]].Value;
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2764,7 +2764,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = 1 - (double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) * 2;
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2939,7 +2939,7 @@ namespace calleTo
                                                             w.MultiOscValue[index] = -Waveforms.Sinc((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) * Math.PI * 2, cyclesCarrier);
                                                         }
 
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2947,7 +2947,7 @@ namespace calleTo
                                                     {
                                                         w.MultiOscValue[index] = Math.Sin(Bruns(index, ref w)) - Math.Sin(Bruns(index, ref w) * 2);
                                                         w.MultiOscValue[index] = w.MultiOscValue[index] / 2;    // Scale Down to match Output
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -2955,7 +2955,7 @@ namespace calleTo
                                                     {
                                                         w.MultiOscValue[index] = Math.Sin(Bruns(index, ref w)) + Math.Sin(Bruns(index, ref w) * 3) + Math.Sin(Bruns(index, ref w) * 7) - Math.Sin(Bruns(index, ref w) * 14) / 14;
                                                         w.MultiOscValue[index] = w.MultiOscValue[index] / 4;    // Scale Down to match Output
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -3003,7 +3003,7 @@ namespace calleTo
                                                             w.MultiOscValue[index] = Math.Sin((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos3[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos3[index]) * Math.PI);
                                                         }
 
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -3021,7 +3021,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = Math.Sin((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) * 2 * Math.PI);
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
@@ -3070,7 +3070,7 @@ namespace calleTo
                                                     {
                                                         // user curve
                                                         w.MultiOscValue[index] = Peak((int)Math.Round((double)w.MultiOscPosPM[index] / (double)w.MultiOscWavePos4[index] * 1000), index, ref UserCurves, ref w) * 2 - 1;
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
                                                 case 30:
@@ -3083,7 +3083,7 @@ namespace calleTo
                                                         {
                                                             w.MultiOscValue[index] = -(Peak(1000 - (int)Math.Round((double)(w.MultiOscPosPM[index] - w.MultiOscWavePos2[index]) / (double)(w.MultiOscWavePos4[index] - w.MultiOscWavePos2[index]) * 1000), index, ref UserCurves, ref w) * 2 - 1);
                                                         }
-                                                        MultiVolLevel(index, ref w);
+                                                        FoldOrClip(index, ref w);
                                                         break;
                                                     }
 
