@@ -14,10 +14,10 @@ namespace calleTo
             int settimeout = 0;
             byte rl = 0;
             byte rh = 0;
-            int posl = 0;
-            int posr = 0;
-            int posl2 = 0;
-            int posr2 = 0;
+            int highRunL = 0;
+            int lowRunL = 0;
+            int highRunR = 0;
+            int lowRunR = 0;
             int i2 = 0;
             int i = 0;
             int l2;
@@ -33,27 +33,27 @@ namespace calleTo
                 rl = Sample[i2];
                 rh = Sample[i2 + 1];
                 tempshort = (short)(rh << 8 | rl);
-                tempsample5[i] = (double)tempshort;
+                tempsample5[i] = tempshort;
                 i2 = i2 + 2;
             }
 
             settimeout = 0;
-            posl = 0;
-            posr = 0;
-            posl2 = 0;
-            posr2 = 0;
+            highRunL = 0;
+            lowRunL = 0;
+            highRunR = 0;
+            lowRunR = 0;
             // Only the first half of the samples is scanned, as pairs; the second half is written
             // back as zero. An odd byte count drops the last byte.
-            l2 = (int)(tempsample5b.Length / 2);
+            l2 = tempsample5b.Length / 2;
             i2 = 0;
             for (i = 0; i < l2; i++)
             {
-                if (tempsample5[i2] > 500.0) { posl++; } else { posl = 0; }
-                if (tempsample5[i2] < -500.0) { posr++; } else { posr = 0; }
-                if (tempsample5[i2 + 1] > 500.0) { posl2++; } else { posl2 = 0; }
-                if (tempsample5[i2 + 1] < -500.0) { posr2++; } else { posr2 = 0; }
+                if (tempsample5[i2] > 500.0) { highRunL++; } else { highRunL = 0; }
+                if (tempsample5[i2] < -500.0) { lowRunL++; } else { lowRunL = 0; }
+                if (tempsample5[i2 + 1] > 500.0) { highRunR++; } else { highRunR = 0; }
+                if (tempsample5[i2 + 1] < -500.0) { lowRunR++; } else { lowRunR = 0; }
                 // Once set, the timeout stays on, so every later pair is muted too.
-                if (posl > settimeoutvalue || posr > settimeoutvalue || posl2 > settimeoutvalue || posr2 > settimeoutvalue) { settimeout = 1; }
+                if (highRunL > settimeoutvalue || lowRunL > settimeoutvalue || highRunR > settimeoutvalue || lowRunR > settimeoutvalue) { settimeout = 1; }
                 if (settimeout == 0)
                 {
                     tempsample5b[i2] = tempsample5[i2];
