@@ -384,7 +384,7 @@ public partial class EasySynth : Form
           str = "";
           break;
       }
-      this.dgvCymbalsMetal1Modulators.Rows[index].HeaderCell.Value = (object) str;
+      this.dgvCymbalsMetal1Modulators.Rows[index].HeaderCell.Value = str;
     }
     // This switch has no default, so a fifth row would keep the previous row's text. The loop
     // relies on RowCount being exactly 4.
@@ -409,7 +409,7 @@ public partial class EasySynth : Form
       // Fewer columns throw ArgumentOutOfRangeException.
       for (int index2 = 0; index2 <= 3; ++index2)
       {
-        this.dgvCymbalsMetal1Modulators.Rows[index1].Cells[index2].Value = (object) str;
+        this.dgvCymbalsMetal1Modulators.Rows[index1].Cells[index2].Value = str;
         // The Use decay row stays at "Yes" and the fourth column keeps its defaults. Neither can
         // be edited in the grid.
         if (index1 == 2 || index2 == 3)
@@ -428,21 +428,21 @@ public partial class EasySynth : Form
     this.dgvCymbals2Metal.RowCount = 3;
     for (int index = 0; index < this.dgvCymbals2Metal.ColumnCount; ++index)
       this.dgvCymbals2Metal.Columns[index].Width = 50;
-    this.dgvCymbals2Metal.Rows[0].HeaderCell.Value = (object) "Ratio";
+    this.dgvCymbals2Metal.Rows[0].HeaderCell.Value = "Ratio";
     // The ratios are stored as decimal text and converted by StrToInt1000 when saving, so the text
     // must stay parseable in that form.
-    this.dgvCymbals2Metal.Rows[0].Cells[0].Value = (object) "1";
-    this.dgvCymbals2Metal.Rows[0].Cells[1].Value = (object) "1.342";
-    this.dgvCymbals2Metal.Rows[0].Cells[2].Value = (object) "1.2112";
-    this.dgvCymbals2Metal.Rows[0].Cells[3].Value = (object) "1.6532";
-    this.dgvCymbals2Metal.Rows[0].Cells[4].Value = (object) "1.9523";
-    this.dgvCymbals2Metal.Rows[0].Cells[5].Value = (object) "2.1523";
-    this.dgvCymbals2Metal.Rows[1].HeaderCell.Value = (object) "Level";
-    this.dgvCymbals2Metal.Rows[2].HeaderCell.Value = (object) "Decay";
+    this.dgvCymbals2Metal.Rows[0].Cells[0].Value = "1";
+    this.dgvCymbals2Metal.Rows[0].Cells[1].Value = "1.342";
+    this.dgvCymbals2Metal.Rows[0].Cells[2].Value = "1.2112";
+    this.dgvCymbals2Metal.Rows[0].Cells[3].Value = "1.6532";
+    this.dgvCymbals2Metal.Rows[0].Cells[4].Value = "1.9523";
+    this.dgvCymbals2Metal.Rows[0].Cells[5].Value = "2.1523";
+    this.dgvCymbals2Metal.Rows[1].HeaderCell.Value = "Level";
+    this.dgvCymbals2Metal.Rows[2].HeaderCell.Value = "Decay";
     for (int index = 0; index <= 5; ++index)
     {
-      this.dgvCymbals2Metal.Rows[1].Cells[index].Value = (object) "100";
-      this.dgvCymbals2Metal.Rows[2].Cells[index].Value = (object) "100";
+      this.dgvCymbals2Metal.Rows[1].Cells[index].Value = "100";
+      this.dgvCymbals2Metal.Rows[2].Cells[index].Value = "100";
     }
   }
 }

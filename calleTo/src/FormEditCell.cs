@@ -311,7 +311,7 @@ namespace calleTo
                     // above the 0..1000 range, which fits in bits 0 to 9. Example: 25.0 with "Clip
                     // -> max" (index 2) gives 250 + 2048 = 2298, stored as "229.8".
                     tmp = ((int)Math.Round(tmp * 10) + (cbFolding.SelectedIndex << 10)) / 10f;
-                    StrValue = ((float)(tmp)).ToString(CultureInfo.InvariantCulture);
+                    StrValue = tmp.ToString(CultureInfo.InvariantCulture);
                 }
             }
             else if (EditMode == emFrequency)

@@ -466,73 +466,73 @@ namespace calleTo
 		#region Wave Combiner Overlay - Easy Vol
 		private void tbEasyVol1_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol1.Text = ((float)(tbEasyVol1.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol1.Text = (tbEasyVol1.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(1);		
 		}
 
 		private void tbEasyVol2_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol2.Text = ((float)(tbEasyVol2.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol2.Text = (tbEasyVol2.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(2);
 		}
 
 		private void tbEasyVol3_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol3.Text = ((float)(tbEasyVol3.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol3.Text = (tbEasyVol3.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(3);
 		}
 
 		private void tbEasyVol4_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol4.Text = ((float)(tbEasyVol4.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol4.Text = (tbEasyVol4.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(4);
 		}
 
 		private void tbEasyVol5_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol5.Text = ((float)(tbEasyVol5.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol5.Text = (tbEasyVol5.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(5);
 		}
 
 		private void tbEasyVol6_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol6.Text = ((float)(tbEasyVol6.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol6.Text = (tbEasyVol6.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(6);
 		}
 
 		private void tbEasyVol7_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol7.Text = ((float)(tbEasyVol7.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol7.Text = (tbEasyVol7.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(7);
 		}
 
 		private void tbEasyVol8_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol8.Text = ((float)(tbEasyVol8.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol8.Text = (tbEasyVol8.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(8);
 		}
 
 		private void tbEasyVol9_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol9.Text = ((float)(tbEasyVol9.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol9.Text = (tbEasyVol9.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(9);
 		}
 
 		private void tbEasyVol10_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol10.Text = ((float)(tbEasyVol10.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol10.Text = (tbEasyVol10.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(10);
 		}
 
 		private void tbEasyVol11_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol11.Text = ((float)(tbEasyVol11.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol11.Text = (tbEasyVol11.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(11);
 		}
 
 		private void tbEasyVol12_ValueChanged(object sender, EventArgs e)
 		{
-			lEasyVol12.Text = ((float)(tbEasyVol12.Value / 10f)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			lEasyVol12.Text = (tbEasyVol12.Value / 10f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			ChangeVolume(12);
 		}
 

@@ -15,7 +15,7 @@ namespace calleTo
 			// This must follow InitializeComponent, because pbCurve does not exist before it. The
 			// bitmap takes the picture box size, 128 x 201.
 			DrawArea = new Bitmap( pbCurve.Size.Width, pbCurve.Size.Height );
-			pbCurve.Image = (Image)DrawArea;
+			pbCurve.Image = DrawArea;
 			return;
 		}
 
@@ -51,7 +51,7 @@ namespace calleTo
 			P[3] = new Point( ValueV4, 100 - ValueP4);
 			P[4] = new Point( ValueV5, 100 - ValueP5);
 
-			var G = Graphics.FromImage( (Image)DrawArea );
+			var G = Graphics.FromImage( DrawArea );
 			var LGray = new Pen( Brushes.Gray );
 			var LWhite = new Pen( Brushes.White );
 
@@ -86,7 +86,7 @@ namespace calleTo
 				G.DrawCurve( LWhite, P );
 				break;
 			}
-			pbCurve.Image = (Image)DrawArea;
+			pbCurve.Image = DrawArea;
 			G.Dispose();
 			LGray.Dispose();
 			LWhite.Dispose();

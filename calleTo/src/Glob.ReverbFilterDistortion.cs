@@ -431,11 +431,11 @@ namespace calleTo
                 case 10:
                     // Param 20 gives times 5, so Input 1 reaches sin(2.5 * pi), and the sine folds
                     // over more often as Param grows.
-                    times = (int)Math.Round((double)Param / 5) + 1;
+                    times = (int)Math.Round(Param / 5) + 1;
                     result = Math.Sin(Input * 0.5 * Math.PI * times);
                     break;
                 case 11:
-                    times = (int)Math.Round((double)Param / 10) + 1;
+                    times = (int)Math.Round(Param / 10) + 1;
                     divider = (double)1 / times;
                     // This is a triangle wave with times folds per unit of input. The half-divider
                     // offset centres the folds, and the last step maps 0..1 to -1..1.
@@ -452,11 +452,11 @@ namespace calleTo
                     result = (result * 2) - 1;
                     break;
                 case 12:
-                    result = 0.5 * Math.Sin(Input * Math.Round((double)(Param + 30) / 10) * Math.PI - (Math.PI / 2 * Math.Sign(Input))) + 0.5 * Math.Sign(Input);
+                    result = 0.5 * Math.Sin(Input * Math.Round((Param + 30) / 10) * Math.PI - (Math.PI / 2 * Math.Sign(Input))) + 0.5 * Math.Sign(Input);
                     break;
                 case 13:
                     result = 1;
-                    times = (int)Math.Round((double)(Param + 50) / 20);
+                    times = (int)Math.Round((Param + 50) / 20);
                     divider = (double)1 / times;
                     // With Param 50, times is 5 and divider 0.2. |Input| 0.3 gives 1.5, which
                     // rounds to even 2, so the output is 0. Odd steps give full scale with the
@@ -466,7 +466,7 @@ namespace calleTo
                     result = Math.Sign(Input) * result;
                     break;
                 case 14:
-                    times = (int)Math.Round((double)(Param + 50) / 20);
+                    times = (int)Math.Round((Param + 50) / 20);
                     divider = (double)1 / times;
                     x = (int)Math.Abs(Math.Truncate(Input / divider));
                     number = Math.Abs(Input) - (x * divider);
@@ -481,11 +481,11 @@ namespace calleTo
                     result = Math.Sign(Input) * result;
                     break;
                 case 15:
-                    result = MinMax(Math.Abs(Input), 0, 1) * ((Math.Sin(Math.Abs(Input) * ((Math.Round((double)(Param + 50) / 12.5) + 0.5) * Math.PI)) * 0.5) + 0.5) * Math.Sign(Input);
+                    result = MinMax(Math.Abs(Input), 0, 1) * ((Math.Sin(Math.Abs(Input) * ((Math.Round((Param + 50) / 12.5) + 0.5) * Math.PI)) * 0.5) + 0.5) * Math.Sign(Input);
                     break;
                 case 16:
                     result = Input;
-                    times = (int)Math.Round((double)(Param + 50) / 10);
+                    times = (int)Math.Round((Param + 50) / 10);
                     divider = (double)1 / times;
                     x = (int)Math.Abs(Math.Round(Input / divider));
                     if ((x & 1) == 1) { result = 0; }
@@ -572,7 +572,7 @@ namespace calleTo
                     result = result + Math.Sin(Input * Math.PI * 8) * Param * 0.01 * 0.375;
                     break;
                 case 32:
-                    times = (int)Math.Round((double)Param / 30) + 1;
+                    times = (int)Math.Round(Param / 30) + 1;
                     a = Input * Math.PI * 4 * times;
                     if (Math.Abs(Input) >= 0.5) { result = Math.Sign(Input) * 0.75 + 0.25 * Math.Sin(a); }  else
                     {
@@ -580,18 +580,18 @@ namespace calleTo
                     }
                     break;
                 case 33:
-                    divider = (double)Param * 0.1 + 2;
+                    divider = Param * 0.1 + 2;
                     result = Math.Sign(Input) * Math.Sqrt(1 - Math.Pow((1 - MinMax(Math.Abs(Input), 0, 1)), divider));
                     break;
                 case 34:
-                    mu = (double)Param * 0.009;
+                    mu = Param * 0.009;
                     a = mu;
                     result = (1 - Math.Cos(MinMax(Math.Abs(Input), 0, 1) * Math.PI) * 0.5 - 0.5) * Math.Sign(Input);
 
                     if (Input > -0.25 && Input < 0.25) { result = result + a * Math.Sin(Input * 4 * Math.PI); }
                     break;
                 case 35:
-                    mu = (double)Param * 0.01;
+                    mu = Param * 0.01;
                     result = Math.Abs(Input);
                     t0 = result * result;
                     t1 = t0 * result;
@@ -749,7 +749,7 @@ namespace calleTo
                 case 42:
                     // Param 0 gives mu 0.1 and a knee at 0.9, while Param 100 gives mu 1 and a
                     // knee at 0. Below the knee the signal is untouched.
-                    mu = (double)Param * 0.9 * 0.01 + 0.1;
+                    mu = Param * 0.9 * 0.01 + 0.1;
                     if (Math.Abs(Input) >= (1 - mu))
                     {
                         result = (Math.Abs(Input) - (1 - mu)) / mu;
@@ -816,7 +816,7 @@ namespace calleTo
                     // With Param 0, Input -1 gives -1, Input -0.5 gives 0, and any Input from 0 up
                     // gives 1. Param moves this window right by Param / 100.
                     m = 1;
-                    m0 = (double)((double)Param * 0.01);
+                    m0 = Param * 0.01;
                     result = -Math.Cos(Math.Max(Math.Min(Input * m + 1.0 - m0, 1), 0) * Math.PI);
                     break;
                 case 50:

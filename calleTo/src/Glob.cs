@@ -186,8 +186,8 @@ namespace calleTo
 
             AllP = new AllPass(SampleRate, OriginalDelaySamples);
             AllPR = new AllPass(SampleRate, OriginalDelaySamples);
-            AllP.setfeedback((float) fbval);
-            AllPR.setfeedback((float) fbval);
+            AllP.setfeedback(fbval);
+            AllPR.setfeedback(fbval);
 
             AllP.init();
             AllPR.init();
@@ -196,14 +196,14 @@ namespace calleTo
 
             CombL = new Comb(SampleRate, OriginalDelaySamples, Settings.DelayFilterMode, tmpdf, Settings.DelayFilterRes);
             CombR = new Comb(SampleRate, OriginalDelaySamples, Settings.DelayFilterMode, tmpdf, Settings.DelayFilterRes);
-            CombL.setfeedback((float) fbval);
-            CombR.setfeedback((float) fbval);
+            CombL.setfeedback(fbval);
+            CombR.setfeedback(fbval);
 
             CombL.init();
             CombR.init();
 
             // Calculate New Number of Samples
-            NewNumberOfSamples = (int)(SampleRate * 5);
+            NewNumberOfSamples = SampleRate * 5;
             // The output is made long enough for the echo tail: at least five seconds, or twice
             // the input if that is longer. At 44100 Hz the floor is 220500 samples, and a
             // 300000-sample input gets 600000.

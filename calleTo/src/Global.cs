@@ -812,17 +812,17 @@ namespace calleTo
                         // For pitch modulation (destination 1) the depth is halved compared with
                         // volume (2) and pulse width (3): a depth of 1000 gives an amplitude of
                         // 0.5.
-                        LFO_Amplitude = (double)(w.WavSettings.LFO_Depth / 1000.0 * 0.5);
+                        LFO_Amplitude = w.WavSettings.LFO_Depth / 1000.0 * 0.5;
                         break;
                     }
                 case 2:
                     {
-                        LFO_Amplitude = (double)(w.WavSettings.LFO_Depth / 1000.0 * 1.0);
+                        LFO_Amplitude = w.WavSettings.LFO_Depth / 1000.0 * 1.0;
                         break;
                     }
                 case 3:
                     {
-                        LFO_Amplitude = (double)(w.WavSettings.LFO_Depth / 1000.0 * 1.0);
+                        LFO_Amplitude = w.WavSettings.LFO_Depth / 1000.0 * 1.0;
                         break;
                     }
             }
