@@ -32,7 +32,7 @@ namespace calleTo
             buffer = new float[bufsize];
             filterstore = 0.0f;
             bufidx = 0;
-            Filter = new Filters(1500.0, sampleRate, 0, 0);
+            Filter = new Filters(1500.0, sampleRate, Filters.ftBiquadHighPass, 0);
             OnePoleFilter = new OnePoleFilters(1500.0, sampleRate, OnePoleFilters.PassType.LowPass);
             AllPassFilter = new AllPass(SampleRate, 100);
             AllPassFilter.init();

@@ -67,8 +67,8 @@ namespace calleTo
             float DryWet = 0.5f;
             float Mod = 1f;
             float[] Left, Right;
-            Filters FilterL = new Filters(Settings.FilterWetFreq, SampleRate, 1, 0);
-            Filters FilterR = new Filters(Settings.FilterWetFreq, SampleRate, 1, 0);
+            Filters FilterL = new Filters(Settings.FilterWetFreq, SampleRate, Filters.ftBiquadLowPass, 0);
+            Filters FilterR = new Filters(Settings.FilterWetFreq, SampleRate, Filters.ftBiquadLowPass, 0);
             // DryWet is a percentage, so 50 gives 0.5. Depth is scaled by 1/10 and the LFO rates
             // by 1/100 before they reach ChorusEffect.
             DryWet = (float)Settings.DryWet / 100;
@@ -743,8 +743,8 @@ namespace calleTo
             double WarpXAmount = 0;
             double WarpYAmount = 0;
             // The DC filter uses a fixed 10 Hz low corner and starts fresh on every call.
-            Filters DistDCFilterL = new Filters(10, SampleRate, 0, 0);
-            Filters DistDCFilterR = new Filters(10, SampleRate, 0, 0);
+            Filters DistDCFilterL = new Filters(10, SampleRate, Filters.ftBiquadHighPass, 0);
+            Filters DistDCFilterR = new Filters(10, SampleRate, Filters.ftBiquadHighPass, 0);
             Filters DistFilterL1 = new Filters(DistFilters.Filter1Freq, SampleRate, DistFilters.Filter1Type, DistFilters.Filter1Res);
             Filters DistFilterR1 = new Filters(DistFilters.Filter1Freq, SampleRate, DistFilters.Filter1Type, DistFilters.Filter1Res);
             Filters DistFilterL2 = new Filters(DistFilters.Filter2Freq, SampleRate, DistFilters.Filter2Type, DistFilters.Filter2Res);

@@ -334,7 +334,7 @@ namespace calleTo
 
             // These Osc2 waveforms run through the partial-oscillator combiner below. Waveform 12
             // also fills Multi_Freq but has its own branch in the render loop.
-            if (w.WavSettings.Osc2Waveform == 17 || w.WavSettings.Osc2Waveform == 10 || w.WavSettings.Osc2Waveform == 11 || w.WavSettings.Osc2Waveform == 13 || w.WavSettings.Osc2Waveform == 14 || w.WavSettings.Osc2Waveform == 15)
+            if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner || w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial4 || w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial5 || w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial7 || w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial8 || w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial9)
             {
                 UseComb = true;
             }
@@ -397,11 +397,11 @@ namespace calleTo
             // Each preset below fills Multi_Freq with partial frequencies and gives each partial a
             // flat envelope of the listed level. Waveform 12 sets no envelopes because its branch
             // does not read them.
-            if (UseComb || w.WavSettings.Osc2Waveform == 12)
+            if (UseComb || w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial6)
             {
                 Multi_Freq.Clear();
 
-                if (w.WavSettings.Osc2Waveform == 10)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial4)
                 {
                     for (index = 0; index < 6; index++)
                     {
@@ -415,7 +415,7 @@ namespace calleTo
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 6.79);
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 8.21);
                 }
-                if (w.WavSettings.Osc2Waveform == 11)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial5)
                 {
                     for (index = 0; index < 6; index++)
                     {
@@ -429,13 +429,13 @@ namespace calleTo
                     Multi_Freq.Add(800.0);
                     Multi_Freq.Add(540.0);
                 }
-                if (w.WavSettings.Osc2Waveform == 12)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial6)
                 {
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency);
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 1.43);
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 2.50);
                 }
-                if (w.WavSettings.Osc2Waveform == 13)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial7)
                 {
                     for (index = 0; index < 4; index++)
                     {
@@ -447,7 +447,7 @@ namespace calleTo
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 2.4684684684684686);
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 3.4954954954954953);
                 }
-                if (w.WavSettings.Osc2Waveform == 14)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial8)
                 {
                     EnvelopeList(0, ref w).Clear();
                     EnvelopeList(0, ref w).Add(new TimeLevel(0, 1.0));
@@ -468,7 +468,7 @@ namespace calleTo
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 6.7974);
                     Multi_Freq.Add(w.WavSettings.Osc2Frequency * 8.2159);
                 }
-                if (w.WavSettings.Osc2Waveform == 15)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial9)
                 {
                     EnvelopeList(0, ref w).Clear();
                     EnvelopeList(0, ref w).Add(new TimeLevel(0, 0.8));
@@ -520,7 +520,7 @@ namespace calleTo
                     }
                 }
 
-                if (w.WavSettings.Osc2Waveform == 17)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner)
                 {
                     // index2 counts only the partials that are kept, so the per-partial arrays are
                     // packed while EnvelopList maps each packed slot back to its WaveCombiner
@@ -688,7 +688,7 @@ namespace calleTo
                             w.MultiOscMute[index2] = w.WavSettings.WaveCombiner[index].Mute;
 
                             FormantFilters.Add(new FormantFilter());
-                            FiltersCarrierResonance.Add(new Filters(500.0, w.SampleRate, 1, 0));
+                            FiltersCarrierResonance.Add(new Filters(500.0, w.SampleRate, Filters.ftBiquadLowPass, 0));
 
                             // Noise waveforms choose a noise variant. The number passed depends on
                             // the waveform and does not follow the waveform order.
@@ -784,7 +784,7 @@ namespace calleTo
 
                 // CarrierCount divides the summed output so that N carriers at full level stay
                 // within MaxLevelPerc.
-                if (w.WavSettings.Osc2Waveform == 17)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner)
                 {
                     CarrierCount = 0;
                     for (index = 0; index < Multi_Freq.Count; index++)
@@ -856,29 +856,29 @@ namespace calleTo
 
             switch (w.WavSettings.Osc1Waveform)
             {
-                case 8:
+                case WaveformSettings.wOsc1NoiseAndLPF:
                     {
-                        FilterType = 1;
+                        FilterType = Filters.ftBiquadLowPass;
                         break;
                     }
-                case 7:
+                case WaveformSettings.wOsc1NoiseAndHPF:
                     {
-                        FilterType = 0;
+                        FilterType = Filters.ftBiquadHighPass;
                         break;
                     }
-                case 9:
+                case WaveformSettings.wOsc1NoiseAndBPF:
                     {
-                        FilterType = 2;
+                        FilterType = Filters.ftBiquadBandPass;
                         break;
                     }
-                case 6:
+                case WaveformSettings.wBrownNoise:
                     {
-                        FilterType = 0;
+                        FilterType = Filters.ftBiquadHighPass;
                         break;
                     }
                 default:
                     {
-                        FilterType = 1;
+                        FilterType = Filters.ftBiquadLowPass;
                         break;
                     }
             }
@@ -887,31 +887,31 @@ namespace calleTo
             // waveform 6 the cutoff stays fixed at 10 Hz instead of following the oscillator
             // frequency.
             MyFilter = new Filters(Osc1Frequency, w.SampleRate, FilterType, 0);
-            if (w.WavSettings.Osc1Waveform == 6)
+            if (w.WavSettings.Osc1Waveform == WaveformSettings.wBrownNoise)
             {
                 MyFilter.SetFrequency(10.0);
             }
 
             switch (w.WavSettings.Osc2Waveform)
             {
-                case 20:
+                case WaveformSettings.wNoiseAndLPF:
                     {
-                        FiltersCarriers.Add(new Filters(Osc2Frequency, w.SampleRate, 1, 0));
+                        FiltersCarriers.Add(new Filters(Osc2Frequency, w.SampleRate, Filters.ftBiquadLowPass, 0));
                         break;
                     }
-                case 19:
+                case WaveformSettings.wNoiseAndHPF:
                     {
-                        FiltersCarriers.Add(new Filters(Osc2Frequency, w.SampleRate, 0, 0));
+                        FiltersCarriers.Add(new Filters(Osc2Frequency, w.SampleRate, Filters.ftBiquadHighPass, 0));
                         break;
                     }
-                case 21:
+                case WaveformSettings.wNoiseAndBPF:
                     {
-                        FiltersCarriers.Add(new Filters(Osc2Frequency, w.SampleRate, 2, 0));
+                        FiltersCarriers.Add(new Filters(Osc2Frequency, w.SampleRate, Filters.ftBiquadBandPass, 0));
                         break;
                     }
-                case 6:
+                case WaveformSettings.wBrownNoise:
                     {
-                        FiltersCarriers.Add(new Filters(10.0, w.SampleRate, 0, 0));
+                        FiltersCarriers.Add(new Filters(10.0, w.SampleRate, Filters.ftBiquadHighPass, 0));
                         break;
                     }
             }
@@ -919,7 +919,7 @@ namespace calleTo
             // Filtered-noise partials each get their own Filters entry, which MultiFilterIndex
             // points to. For combiner mode, FiltersCarriers[0] may belong to a partial rather than
             // to Osc2.
-            if (w.WavSettings.Osc2Waveform == 17)
+            if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner)
             {
                 for (index = 0; index < Multi_Freq.Count; index++)
                 {
@@ -931,32 +931,32 @@ namespace calleTo
                         {
                             case 11:
                                 {
-                                    MultiFilterType = 0;
+                                    MultiFilterType = Filters.ftBiquadHighPass;
                                     break;
                                 }
                             case 12:
                                 {
-                                    MultiFilterType = 1;
+                                    MultiFilterType = Filters.ftBiquadLowPass;
                                     break;
                                 }
                             case 13:
                                 {
-                                    MultiFilterType = 2;
+                                    MultiFilterType = Filters.ftBiquadBandPass;
                                     break;
                                 }
                             case 26:
                                 {
-                                    MultiFilterType = 3;
+                                    MultiFilterType = Filters.ftBiquadNotch;
                                     break;
                                 }
                             case 36:
                                 {
-                                    MultiFilterType = 0;
+                                    MultiFilterType = Filters.ftBiquadHighPass;
                                     break;
                                 }
                             default:
                                 {
-                                    MultiFilterType = 0;
+                                    MultiFilterType = Filters.ftBiquadHighPass;
                                     break;
                                 }
                         }
@@ -1731,7 +1731,7 @@ namespace calleTo
 
                                             MaxLevelMulti = EnvelopeList(index, ref w)[0].Level;
 
-                                            if (w.WavSettings.Osc2Waveform == 17)
+                                            if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner)
                                             {
                                                 w.WaveCombinerWaveform = w.MultiOscWaveform[index];
 
@@ -1763,7 +1763,7 @@ namespace calleTo
                                             w.MultiOscPosPM[index] = MultiOscCyclePhase[index];
                                             delta = 0;
 
-                                            if (w.WavSettings.Osc2Waveform == 17)
+                                            if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner)
                                             {
                                                 // get modulation from user curves
 
@@ -3163,7 +3163,7 @@ namespace calleTo
                                                 }
                                             }
 
-                                            if (w.WavSettings.Osc2Waveform == 17)
+                                            if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner)
                                             {
                                                 // command 1 and command 2
                                                 for (int cmdIndex = 0; cmdIndex < 2; cmdIndex++)
@@ -3790,7 +3790,7 @@ namespace calleTo
                                                 // WaveCombinerFilterCarriers: 1 filters the summed
                                                 // output, and n+2 filters only the carrier whose
                                                 // WaveCombiner entry is n.
-                                                if (w.WavSettings.Osc2Waveform == 17 && EnvelopList[index] + 2 == w.WavSettings.WaveCombinerFilterCarriers)
+                                                if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner && EnvelopList[index] + 2 == w.WavSettings.WaveCombinerFilterCarriers)
                                                 {
                                                     FilterWaveCombiner.Update(w.MultiOscValue[index]);
                                                     w.MultiOscValue[index] = FilterWaveCombiner.Value;
@@ -3798,7 +3798,7 @@ namespace calleTo
 
                                                 CarrierSample = w.MultiOscValue[index] * MaxLevelMulti;
 
-                                                if (w.WavSettings.Osc2Waveform == 17 && w.WavSettings.WaveCombinerAlgorithm == 26)
+                                                if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner && w.WavSettings.WaveCombinerAlgorithm == 26)
                                                 {
                                                     CarrierSample = CarrierSample * w.WavSettings.WaveCombinerMatrix[12, index] / 100.0;
                                                 }
@@ -3915,7 +3915,7 @@ namespace calleTo
                                     // Modes 1 to 6 output a square of full level whose sign
                                     // depends on the carrier signs: 1 is odd parity, 4 an even
                                     // non-zero count, 5 exactly one, 6 exactly two.
-                                    if (w.WavSettings.Osc2Waveform == 17 && w.WavSettings.WaveCombinerCombine > 0 && w.WavSettings.WaveCombinerCombine < 7)
+                                    if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner && w.WavSettings.WaveCombinerCombine > 0 && w.WavSettings.WaveCombinerCombine < 7)
                                     {
                                         switch (w.WavSettings.WaveCombinerCombine)
                                         {
@@ -3983,14 +3983,14 @@ namespace calleTo
                                         SampleValueOsc2 = SampleValueOsc2 + ((double)(w.pOsc2_1 - w.Osc2_WavePos2) / (double)(w.Osc2_WavePos4 - w.Osc2_WavePos2) * MaxLevelPerc - MaxLevelPerc) / 2.0;
                                     }
                                 }
-                                else if (w.WavSettings.Osc2Waveform == 18)
+                                else if (w.WavSettings.Osc2Waveform == WaveformSettings.wSampleAndHold)
                                 {
                                     if (w.pOsc2_1 == 0)
                                     {
                                         SampleValueOsc2 = MyRandom.NextDouble() * MaxLevelPerc * 2 - MaxLevelPerc;
                                     }
                                 }
-                                else if (w.WavSettings.Osc2Waveform == 19 || w.WavSettings.Osc2Waveform == 20 || w.WavSettings.Osc2Waveform == 21)
+                                else if (w.WavSettings.Osc2Waveform == WaveformSettings.wNoiseAndHPF || w.WavSettings.Osc2Waveform == WaveformSettings.wNoiseAndLPF || w.WavSettings.Osc2Waveform == WaveformSettings.wNoiseAndBPF)
                                 {
                                     SampleValueOsc2 = Noise2.NextValue(MaxLevelPerc);
                                     FiltersCarriers[0].Update(SampleValueOsc2);
@@ -4014,7 +4014,7 @@ namespace calleTo
 
                 #endregion
 
-                if (w.WavSettings.Osc2Waveform == 17 && w.WavSettings.WaveCombinerFilterCarriers == 1)
+                if (w.WavSettings.Osc2Waveform == WaveformSettings.wWaveCombiner && w.WavSettings.WaveCombinerFilterCarriers == 1)
                 {
                     FilterWaveCombiner.Update(SampleValueOsc2);
                     SampleValueOsc2 = FilterWaveCombiner.Value;

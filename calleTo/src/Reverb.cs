@@ -63,10 +63,10 @@ namespace calleTo {
 
             config = Config;
 
-            FilterHPF_L = new Filters(HPF, SampleRate, 0, 0);
-            FilterHPF_R = new Filters(HPF, SampleRate, 0, 0);
-            FilterLPF_L = new Filters(LPF, SampleRate, 1, 0);
-            FilterLPF_R = new Filters(LPF, SampleRate, 1, 0);
+            FilterHPF_L = new Filters(HPF, SampleRate, Filters.ftBiquadHighPass, 0);
+            FilterHPF_R = new Filters(HPF, SampleRate, Filters.ftBiquadHighPass, 0);
+            FilterLPF_L = new Filters(LPF, SampleRate, Filters.ftBiquadLowPass, 0);
+            FilterLPF_R = new Filters(LPF, SampleRate, Filters.ftBiquadLowPass, 0);
 
             combL.Clear();
             combR.Clear();

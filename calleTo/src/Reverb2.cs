@@ -81,10 +81,10 @@ namespace calleTo {
             int steps = Glob.MinMax(Diffusers, 0, diffuserMs.Length - 1) + 1;
             int tmr2 = 0;
 
-            Filters hpfL = new Filters(hpf, SampleRate, 0, 0);
-            Filters hpfR = new Filters(hpf, SampleRate, 0, 0);
-            Filters lpfL = new Filters(lpf, SampleRate, 1, 0);
-            Filters lpfR = new Filters(lpf, SampleRate, 1, 0);
+            Filters hpfL = new Filters(hpf, SampleRate, Filters.ftBiquadHighPass, 0);
+            Filters hpfR = new Filters(hpf, SampleRate, Filters.ftBiquadHighPass, 0);
+            Filters lpfL = new Filters(lpf, SampleRate, Filters.ftBiquadLowPass, 0);
+            Filters lpfR = new Filters(lpf, SampleRate, Filters.ftBiquadLowPass, 0);
 
             int[] tapL = new int[earlyMsL.Length];
             int[] tapR = new int[earlyMsR.Length];
