@@ -93,31 +93,31 @@ namespace calleTo
             {
                 if (i >= Notes.Count)
                 {
-                    SetWaveCombinerData(31, i + 1, 1);
+                    SetWaveCombinerData(Constants.wcpMute, i + 1, 1);
                     continue;
                 }
 
                 f = 440 * Math.Pow(2, (Notes[i] - 69) / 12.0);
                 if (f > 5000.1)
                 {
-                    SetWaveCombinerData(31, i + 1, 1);
+                    SetWaveCombinerData(Constants.wcpMute, i + 1, 1);
                     continue;
                 }
 
                 t = (cbChordPattern.SelectedIndex == 2) ? 0 : Math.Min(1000, start);
-                SetWaveCombinerData(31, i + 1, 0);
-                SetWaveCombinerData(0, i + 1, (int)Math.Round(f * 10));
-                SetWaveCombinerData(1, i + 1, WaveForm);
-                SetWaveCombinerData(8, i + 1, 0);
-                SetWaveCombinerData(9, i + 1, t);
-                SetWaveCombinerData(10, i + 1, 0);
-                SetWaveCombinerData(11, i + 1, Math.Min(1000, t + attack));
-                SetWaveCombinerData(12, i + 1, 1000);
-                SetWaveCombinerData(13, i + 1, Math.Min(1000, t + attack + tbChordDecay.Value));
-                SetWaveCombinerData(14, i + 1, 0);
-                SetWaveCombinerData(16, i + 1, "-");
-                SetWaveCombinerData(18, i + 1, "-");
-                SetWaveCombinerData(20, i + 1, "-");
+                SetWaveCombinerData(Constants.wcpMute, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpFrequency, i + 1, (int)Math.Round(f * 10));
+                SetWaveCombinerData(Constants.wcpWaveform, i + 1, WaveForm);
+                SetWaveCombinerData(Constants.wcpLevel1, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, i + 1, t);
+                SetWaveCombinerData(Constants.wcpLevel2, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel3, i + 1, Math.Min(1000, t + attack));
+                SetWaveCombinerData(Constants.wcpLevel3, i + 1, 1000);
+                SetWaveCombinerData(Constants.wcpTimeLevel4, i + 1, Math.Min(1000, t + attack + tbChordDecay.Value));
+                SetWaveCombinerData(Constants.wcpLevel4, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpLevel5, i + 1, "-");
+                SetWaveCombinerData(Constants.wcpLevel6, i + 1, "-");
+                SetWaveCombinerData(Constants.wcpLevel7, i + 1, "-");
 
                 // CalcRhythm counts notes from 1.
                 start = start + CalcRhythm(i + 1, attack);

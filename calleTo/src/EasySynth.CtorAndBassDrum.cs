@@ -244,8 +244,8 @@ namespace calleTo
             {
                 // Click level is scaled to a quarter before use: slider 400 sends 100.
                 mult = (int)Math.Round((double)tbBassDrumClickLevel.Value * 25 / 100);
-                SetWaveCombinerData(3, 5, mult);
-                SetWaveCombinerData(3, 9, mult);
+                SetWaveCombinerData(Constants.wcpPhase, 5, mult);
+                SetWaveCombinerData(Constants.wcpPhase, 9, mult);
             }
         }
 
@@ -330,8 +330,8 @@ namespace calleTo
                 xi = (int)Math.Round(n * 10);
                 // The same value goes to both entries 5 and 9 so the two wave sources stay in
                 // tune.
-                SetWaveCombinerData(0, 5, xi);
-                SetWaveCombinerData(0, 9, xi);
+                SetWaveCombinerData(Constants.wcpFrequency, 5, xi);
+                SetWaveCombinerData(Constants.wcpFrequency, 9, xi);
             }
         }
 
@@ -342,7 +342,7 @@ namespace calleTo
             if (SynthEnabled)
             {
                 data = Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbBassDrumSweepCurve.SelectedIndex));
-                SetWaveCombinerData(21, 1, data);
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 1, data);
             }
         }
 
@@ -350,7 +350,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 1, tbBassDrumSweepDepth.Value);
+                SetWaveCombinerData(Constants.wcpLevel1, 1, tbBassDrumSweepDepth.Value);
             }
         }
 
@@ -358,10 +358,10 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 1, tbBassDrumSweepTime.Value);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 1, tbBassDrumSweepTime.Value);
                 // Only the sweep time is taken from the slider; the entry after it is always set
                 // to 0.
-                SetWaveCombinerData(10, 1, 0);
+                SetWaveCombinerData(Constants.wcpLevel2, 1, 0);
             }
         }
 
@@ -369,7 +369,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 5, tbBassDrumTone.Value);
+                SetWaveCombinerData(Constants.wcpLevel1, 5, tbBassDrumTone.Value);
             }
         }
 
@@ -389,7 +389,7 @@ namespace calleTo
             if (SynthEnabled)
             {
                 // Waveform slider is scaled by 5 before it goes to the combiner.
-                SetWaveCombinerData(30, 9, tbBassDrumWaveform.Value * 5);
+                SetWaveCombinerData(Constants.wcpCommand3Parameter2, 9, tbBassDrumWaveform.Value * 5);
             }
         }
     }

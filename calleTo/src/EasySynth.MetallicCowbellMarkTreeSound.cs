@@ -121,25 +121,25 @@ namespace calleTo
         private void ChangeMetallicPercussionFreq1()
         {
             if (SynthEnabled)
-                SetWaveCombinerData(0, 1, (int)Math.Round((tbMetallicPercussionFreq1.Value * 0.0001 * (5000 - 50) + 50) * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 1, (int)Math.Round((tbMetallicPercussionFreq1.Value * 0.0001 * (5000 - 50) + 50) * 10));
         }
 
         private void ChangeMetallicPercussionFreq2()
         {
             if (SynthEnabled)
-                SetWaveCombinerData(0, 2, (int)Math.Round((tbMetallicPercussionFreq2.Value * 0.0001 * (5000 - 50) + 50) * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 2, (int)Math.Round((tbMetallicPercussionFreq2.Value * 0.0001 * (5000 - 50) + 50) * 10));
         }
 
         private void ChangeMetallicPercussionFreq3()
         {
             if (SynthEnabled)
-                SetWaveCombinerData(0, 3, (int)Math.Round((tbMetallicPercussionFreq3.Value * 0.0001 * (5000 - 50) + 50) * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 3, (int)Math.Round((tbMetallicPercussionFreq3.Value * 0.0001 * (5000 - 50) + 50) * 10));
         }
 
         private void ChangeMetallicPercussionFreq4()
         {
             if (SynthEnabled)
-                SetWaveCombinerData(0, 4, (int)Math.Round((tbMetallicPercussionFreq4.Value * 0.0001 * (5000 - 50) + 50) * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 4, (int)Math.Round((tbMetallicPercussionFreq4.Value * 0.0001 * (5000 - 50) + 50) * 10));
         }
 
         /// <summary>
@@ -150,13 +150,13 @@ namespace calleTo
             CheckBox[] boxes = new CheckBox[] { cbMetallicPercussionFreq1, cbMetallicPercussionFreq2, cbMetallicPercussionFreq3, cbMetallicPercussionFreq4 };
 
             if (SynthEnabled)
-                SetWaveCombinerData(31, n, boxes[n - 1].Checked ? 0 : 1);
+                SetWaveCombinerData(Constants.wcpMute, n, boxes[n - 1].Checked ? 0 : 1);
         }
 
         private void ChangeMetallicPercussionNoise()
         {
             if (SynthEnabled)
-                SetWaveCombinerData(8, 12, tbMetallicPercussionNoise.Value * 10);
+                SetWaveCombinerData(Constants.wcpLevel1, 12, tbMetallicPercussionNoise.Value * 10);
         }
 
         private void ChangeMetallicPercussionVolume()
@@ -181,7 +181,7 @@ namespace calleTo
             {
                 Data.Name = "Cowbell";
                 for (int i = 1; i <= 12; i++)
-                    SetWaveCombinerData(31, i, 1);
+                    SetWaveCombinerData(Constants.wcpMute, i, 1);
 
                 ChangeCowbellFrequencies();
                 ChangeCowbellMixOsc();
@@ -196,9 +196,9 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 1, Math.Min(1000, (100 - tbCowbellMixOsc.Value) * 20));
+                SetWaveCombinerData(Constants.wcpLevel1, 1, Math.Min(1000, (100 - tbCowbellMixOsc.Value) * 20));
                 for (int i = 2; i <= 12; i++)
-                    SetWaveCombinerData(8, i, Math.Min(1000, tbCowbellMixOsc.Value * 20));
+                    SetWaveCombinerData(Constants.wcpLevel1, i, Math.Min(1000, tbCowbellMixOsc.Value * 20));
             }
         }
 
@@ -238,7 +238,7 @@ namespace calleTo
             }
 
             for (int i = 1; i <= 12; i++)
-                SetWaveCombinerData(1, i, WaveForm);
+                SetWaveCombinerData(Constants.wcpWaveform, i, WaveForm);
         }
 
         #endregion
@@ -287,7 +287,7 @@ namespace calleTo
             {
                 data = Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbMarkTreeCurve.SelectedIndex));
                 for (int i = 1; i <= 12; i++)
-                    SetWaveCombinerData(21, i, data);
+                    SetWaveCombinerData(Constants.wcpEnvelopeCurve, i, data);
             }
         }
 
@@ -348,16 +348,16 @@ namespace calleTo
                     decay = (int)Math.Round(decay * tbMarkTreeOvertoneDecay.Value / 100.0);
                 }
 
-                SetWaveCombinerData(8, i + 1, 0);
-                SetWaveCombinerData(9, i + 1, (int)Math.Round(start[chime[i]]));
-                SetWaveCombinerData(10, i + 1, 0);
-                SetWaveCombinerData(11, i + 1, Math.Min(1000, (int)Math.Round(start[chime[i]]) + attack));
-                SetWaveCombinerData(12, i + 1, (int)Math.Round(level));
-                SetWaveCombinerData(13, i + 1, Math.Min(1000, (int)Math.Round(start[chime[i]]) + attack + decay));
-                SetWaveCombinerData(14, i + 1, 0);
-                SetWaveCombinerData(16, i + 1, "-");
-                SetWaveCombinerData(18, i + 1, "-");
-                SetWaveCombinerData(20, i + 1, "-");
+                SetWaveCombinerData(Constants.wcpLevel1, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, i + 1, (int)Math.Round(start[chime[i]]));
+                SetWaveCombinerData(Constants.wcpLevel2, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel3, i + 1, Math.Min(1000, (int)Math.Round(start[chime[i]]) + attack));
+                SetWaveCombinerData(Constants.wcpLevel3, i + 1, (int)Math.Round(level));
+                SetWaveCombinerData(Constants.wcpTimeLevel4, i + 1, Math.Min(1000, (int)Math.Round(start[chime[i]]) + attack + decay));
+                SetWaveCombinerData(Constants.wcpLevel4, i + 1, 0);
+                SetWaveCombinerData(Constants.wcpLevel5, i + 1, "-");
+                SetWaveCombinerData(Constants.wcpLevel6, i + 1, "-");
+                SetWaveCombinerData(Constants.wcpLevel7, i + 1, "-");
             }
         }
 
@@ -435,11 +435,11 @@ namespace calleTo
 
                     if (f > 0 && f <= 5000.1)
                     {
-                        SetWaveCombinerData(31, i + 1, 0);
-                        SetWaveCombinerData(0, i + 1, (int)Math.Round(f * 10));
+                        SetWaveCombinerData(Constants.wcpMute, i + 1, 0);
+                        SetWaveCombinerData(Constants.wcpFrequency, i + 1, (int)Math.Round(f * 10));
                     }
                     else
-                        SetWaveCombinerData(31, i + 1, 1);
+                        SetWaveCombinerData(Constants.wcpMute, i + 1, 1);
                 }
             }
         }
@@ -507,7 +507,7 @@ namespace calleTo
             }
 
             for (int i = 1; i <= 12; i++)
-                SetWaveCombinerData(1, i, WaveForm);
+                SetWaveCombinerData(Constants.wcpWaveform, i, WaveForm);
         }
 
         #endregion

@@ -25,8 +25,8 @@ namespace calleTo
             if (SynthEnabled)
             {
                 mult = (int)Math.Round((double)tbSnareDrumClick.Value * 25 / 100);
-                SetWaveCombinerData(3, 5, mult);
-                SetWaveCombinerData(3, 9, mult);
+                SetWaveCombinerData(Constants.wcpPhase, 5, mult);
+                SetWaveCombinerData(Constants.wcpPhase, 9, mult);
             }
         }
 
@@ -39,12 +39,12 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 5, tbSnareDrumDecay.Value);
-                SetWaveCombinerData(10, 5, 0);
-                SetWaveCombinerData(9, 9, tbSnareDrumDecay.Value);
-                SetWaveCombinerData(10, 9, 0);
-                SetWaveCombinerData(9, 10, tbSnareDrumDecay.Value);
-                SetWaveCombinerData(10, 10, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 5, tbSnareDrumDecay.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 5, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 9, tbSnareDrumDecay.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 9, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 10, tbSnareDrumDecay.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 10, 0);
             }
         }
 
@@ -55,9 +55,9 @@ namespace calleTo
             if (SynthEnabled)
             {
                 data = Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbSnareDrumDecayCurve.SelectedIndex));
-                SetWaveCombinerData(21, 5, data);
-                SetWaveCombinerData(21, 9, data);
-                SetWaveCombinerData(21, 10, data);
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 5, data);
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 9, data);
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 10, data);
             }
         }
 
@@ -104,9 +104,9 @@ namespace calleTo
 
             if (SynthEnabled)
             {
-                SetWaveCombinerData(0, 5, (int)Math.Round(n * 10));
-                SetWaveCombinerData(0, 9, (int)Math.Round(n * 10));
-                SetWaveCombinerData(0, 10, (int)Math.Round(n * ratio * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 5, (int)Math.Round(n * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 9, (int)Math.Round(n * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 10, (int)Math.Round(n * ratio * 10));
             }
         }
 
@@ -146,7 +146,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 12, tbSnareDrumNoise.Value);
+                SetWaveCombinerData(Constants.wcpLevel1, 12, tbSnareDrumNoise.Value);
             }
         }
 
@@ -154,8 +154,8 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 12, tbSnareDrumNoiseDecay.Value);
-                SetWaveCombinerData(10, 12, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 12, tbSnareDrumNoiseDecay.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 12, 0);
             }
         }
 
@@ -163,7 +163,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(21, 12, Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbSnareDrumNoiseDecayCurve.SelectedIndex)));
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 12, Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbSnareDrumNoiseDecayCurve.SelectedIndex)));
             }
         }
 
@@ -175,15 +175,15 @@ namespace calleTo
             switch (cbSnareDrumNoiseFilterType.SelectedIndex)
             {
                 case 0:
-                    SetWaveCombinerData(1, 12, "Noise and BPF");
+                    SetWaveCombinerData(Constants.wcpWaveform, 12, "Noise and BPF");
                     break;
 
                 case 1:
-                    SetWaveCombinerData(1, 12, "Noise and HPF");
+                    SetWaveCombinerData(Constants.wcpWaveform, 12, "Noise and HPF");
                     break;
 
                 case 2:
-                    SetWaveCombinerData(1, 12, "Noise and LPF");
+                    SetWaveCombinerData(Constants.wcpWaveform, 12, "Noise and LPF");
                     break;
             }
         }
@@ -192,7 +192,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(3, 12, tbSnareDrumNoiseResonance.Value);
+                SetWaveCombinerData(Constants.wcpPhase, 12, tbSnareDrumNoiseResonance.Value);
             }
         }
 
@@ -204,7 +204,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(0, 12, (int)Math.Round((500 + tbSnareDrumNoiseTone.Value * 45.0) * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 12, (int)Math.Round((500 + tbSnareDrumNoiseTone.Value * 45.0) * 10));
             }
         }
 
@@ -212,7 +212,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 10, tbSnareDrumOvertoneLevel.Value);
+                SetWaveCombinerData(Constants.wcpLevel1, 10, tbSnareDrumOvertoneLevel.Value);
             }
         }
 
@@ -235,7 +235,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(21, 1, Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbSnareDrumSweepCurve.SelectedIndex)));
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 1, Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbSnareDrumSweepCurve.SelectedIndex)));
             }
         }
 
@@ -243,7 +243,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 1, tbSnareDrumSweepDepth.Value);
+                SetWaveCombinerData(Constants.wcpLevel1, 1, tbSnareDrumSweepDepth.Value);
             }
         }
 
@@ -251,8 +251,8 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 1, tbSnareDrumSweepTime.Value);
-                SetWaveCombinerData(10, 1, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 1, tbSnareDrumSweepTime.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 1, 0);
             }
         }
 
@@ -260,7 +260,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 5, tbSnareDrumTone.Value);
+                SetWaveCombinerData(Constants.wcpLevel1, 5, tbSnareDrumTone.Value);
             }
         }
 
@@ -281,8 +281,8 @@ namespace calleTo
                 if (cbSnareDrumWaveform.SelectedIndex == 1)
                     WaveForm = "Triangle";
 
-                SetWaveCombinerData(1, 9, WaveForm);
-                SetWaveCombinerData(1, 10, WaveForm);
+                SetWaveCombinerData(Constants.wcpWaveform, 9, WaveForm);
+                SetWaveCombinerData(Constants.wcpWaveform, 10, WaveForm);
             }
         }
 
@@ -303,7 +303,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(3, 5, (int)Math.Round(tbTomsClick.Value * 2.5));
+                SetWaveCombinerData(Constants.wcpPhase, 5, (int)Math.Round(tbTomsClick.Value * 2.5));
             }
         }
 
@@ -315,8 +315,8 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 5, tbTomsDecay.Value);
-                SetWaveCombinerData(10, 5, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 5, tbTomsDecay.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 5, 0);
                 ChangeTomsFreq2Decay();
             }
         }
@@ -345,8 +345,8 @@ namespace calleTo
                 else
                     Decay = tbTomsFreq2Decay.Value;
 
-                SetWaveCombinerData(9, 2, Decay);
-                SetWaveCombinerData(10, 2, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 2, Decay);
+                SetWaveCombinerData(Constants.wcpLevel2, 2, 0);
             }
         }
 
@@ -354,7 +354,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(6, 2, tbTomsFreq2Feedback.Value * 10);
+                SetWaveCombinerData(Constants.wcpFeedbackLevel, 2, tbTomsFreq2Feedback.Value * 10);
             }
         }
 
@@ -362,7 +362,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 2, tbTomsFreq2Level.Value * 10);
+                SetWaveCombinerData(Constants.wcpLevel1, 2, tbTomsFreq2Level.Value * 10);
             }
         }
 
@@ -392,8 +392,8 @@ namespace calleTo
             lTomsFreq2_3.Text = n2.ToString("0.#", CultureInfo.InvariantCulture) + "Hz";
             if (SynthEnabled)
             {
-                SetWaveCombinerData(0, 5, (int)Math.Round(n1 * 10));
-                SetWaveCombinerData(0, 2, (int)Math.Round(n2 * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 5, (int)Math.Round(n1 * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 2, (int)Math.Round(n2 * 10));
             }
         }
 
@@ -444,7 +444,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 12, tbTomsNoise.Value * 10);
+                SetWaveCombinerData(Constants.wcpLevel1, 12, tbTomsNoise.Value * 10);
             }
         }
 
@@ -452,8 +452,8 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 12, tbTomsNoiseDecay.Value);
-                SetWaveCombinerData(10, 12, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 12, tbTomsNoiseDecay.Value);
+                SetWaveCombinerData(Constants.wcpLevel2, 12, 0);
             }
         }
 
@@ -461,7 +461,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(3, 12, tbTomsNoiseResonance.Value * 10);
+                SetWaveCombinerData(Constants.wcpPhase, 12, tbTomsNoiseResonance.Value * 10);
             }
         }
 
@@ -472,7 +472,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(0, 12, (int)Math.Round((500 + tbTomsNoiseTone.Value * 45.0) * 10));
+                SetWaveCombinerData(Constants.wcpFrequency, 12, (int)Math.Round((500 + tbTomsNoiseTone.Value * 45.0) * 10));
             }
         }
 
@@ -480,7 +480,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(21, 1, Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbTomsSweepCurve.SelectedIndex)));
+                SetWaveCombinerData(Constants.wcpEnvelopeCurve, 1, Conversions.EnvelopeCurveToString(Glob.FixCurveNumber(cbTomsSweepCurve.SelectedIndex)));
             }
         }
 
@@ -492,7 +492,7 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(8, 1, (int)Math.Round((tbTomsSweepDepth.Value - 10) * 1000 / 30.0));
+                SetWaveCombinerData(Constants.wcpLevel1, 1, (int)Math.Round((tbTomsSweepDepth.Value - 10) * 1000 / 30.0));
             }
         }
 
@@ -514,8 +514,8 @@ namespace calleTo
         {
             if (SynthEnabled)
             {
-                SetWaveCombinerData(9, 1, tbTomsSweepTime.Value * 10);
-                SetWaveCombinerData(10, 1, 0);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, 1, tbTomsSweepTime.Value * 10);
+                SetWaveCombinerData(Constants.wcpLevel2, 1, 0);
             }
         }
 
@@ -536,8 +536,8 @@ namespace calleTo
                 if (cbTomsWaveform.SelectedIndex == 1)
                     WaveForm = "Triangle";
 
-                SetWaveCombinerData(1, 5, WaveForm);
-                SetWaveCombinerData(1, 2, WaveForm);
+                SetWaveCombinerData(Constants.wcpWaveform, 5, WaveForm);
+                SetWaveCombinerData(Constants.wcpWaveform, 2, WaveForm);
             }
         }
 

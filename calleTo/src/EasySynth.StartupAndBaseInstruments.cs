@@ -154,7 +154,7 @@ namespace calleTo
 
             for (int osc = 1; osc <= WaveformSettings.MaxWaveCombinerOscillators; osc++)
             {
-                SetWaveCombinerData(31, osc, 1);
+                SetWaveCombinerData(Constants.wcpMute, osc, 1);
             }
         }
 
@@ -163,8 +163,8 @@ namespace calleTo
         /// </summary>
         private void SetCarrier(int osc, int waveform)
         {
-            SetWaveCombinerData(31, osc, 0);
-            SetWaveCombinerData(1, osc, waveform);
+            SetWaveCombinerData(Constants.wcpMute, osc, 0);
+            SetWaveCombinerData(Constants.wcpWaveform, osc, waveform);
             Data.SampleWaveform.WaveCombinerMatrix[12, osc - 1] = 100;
         }
 
@@ -175,11 +175,11 @@ namespace calleTo
         /// </summary>
         private void SetModulator(int osc, int waveform, string modulation, params int[] targets)
         {
-            SetWaveCombinerData(31, osc, 0);
-            SetWaveCombinerData(1, osc, waveform);
+            SetWaveCombinerData(Constants.wcpMute, osc, 0);
+            SetWaveCombinerData(Constants.wcpWaveform, osc, waveform);
             foreach (int target in targets)
             {
-                SetWaveCombinerData(5, target, modulation);
+                SetWaveCombinerData(Constants.wcpModulation, target, modulation);
                 Data.SampleWaveform.WaveCombinerMatrix[target - 1, osc - 1] = 100;
             }
         }
@@ -192,8 +192,8 @@ namespace calleTo
         private void SetSweep(int osc, params int[] targets)
         {
             SetModulator(osc, WaveformSettings.wcwSine, "Frequency", targets);
-            SetWaveCombinerData(0, osc, 1);
-            SetWaveCombinerData(3, osc, 250);
+            SetWaveCombinerData(Constants.wcpFrequency, osc, 1);
+            SetWaveCombinerData(Constants.wcpPhase, osc, 250);
         }
 
         /// <summary>
@@ -209,8 +209,8 @@ namespace calleTo
             SetSweep(1, 5, 9);
             SetCarrier(5, WaveformSettings.wcwTriangle);
             SetCarrier(9, WaveformSettings.wcwSine);
-            SetWaveCombinerData(28, 9, "PD");
-            SetWaveCombinerData(29, 9, 630);
+            SetWaveCombinerData(Constants.wcpCommand3, 9, "PD");
+            SetWaveCombinerData(Constants.wcpCommand3Parameter1, 9, 630);
 
             ChangeBassDrumVolume();
             ChangeBassDrumSweepDepth();
@@ -270,7 +270,7 @@ namespace calleTo
             SetModulator(2, WaveformSettings.wcwSine, "Frequency");
             SetCarrier(5, WaveformSettings.wcwSine);
             SetCarrier(12, WaveformSettings.wcwNoiseAndBPF);
-            SetWaveCombinerData(5, 12, "Frequency");
+            SetWaveCombinerData(Constants.wcpModulation, 12, "Frequency");
 
             ChangeTomsInstrument();
             ChangeTomsVolume();
@@ -309,10 +309,10 @@ namespace calleTo
             SetCarrier(10, WaveformSettings.wcwSine);
             SetCarrier(11, WaveformSettings.wcwSine);
             SetCarrier(12, WaveformSettings.wcwNoiseAndHPF);
-            SetWaveCombinerData(10, 8, 0);
-            SetWaveCombinerData(10, 10, 0);
-            SetWaveCombinerData(10, 11, 0);
-            SetWaveCombinerData(10, 12, 0);
+            SetWaveCombinerData(Constants.wcpLevel2, 8, 0);
+            SetWaveCombinerData(Constants.wcpLevel2, 10, 0);
+            SetWaveCombinerData(Constants.wcpLevel2, 11, 0);
+            SetWaveCombinerData(Constants.wcpLevel2, 12, 0);
             Data.SampleWaveform.WaveCombinerFilterCarriers = 11;
 
             ChangeCymbalsInstrument();
@@ -347,10 +347,10 @@ namespace calleTo
             for (int osc = 1; osc <= 6; osc++)
             {
                 SetCarrier(osc, WaveformSettings.wcwSquare);
-                SetWaveCombinerData(16, osc, 0);
+                SetWaveCombinerData(Constants.wcpLevel5, osc, 0);
             }
             SetCarrier(12, WaveformSettings.wcwWhiteNoise);
-            SetWaveCombinerData(16, 12, 0);
+            SetWaveCombinerData(Constants.wcpLevel5, 12, 0);
             Data.SampleWaveform.WaveCombinerFilterCarriers = 1;
             Data.UseReverb = true;
 
@@ -415,8 +415,8 @@ namespace calleTo
             InitWaveCombiner("Clap", 250);
             SetModulator(1, WaveformSettings.wcwSine, "Volume", 7);
             SetCarrier(7, WaveformSettings.wcwNoiseAndHPF);
-            SetWaveCombinerData(9, 7, 1000);
-            SetWaveCombinerData(10, 7, 0);
+            SetWaveCombinerData(Constants.wcpTimeLevel2, 7, 1000);
+            SetWaveCombinerData(Constants.wcpLevel2, 7, 0);
 
             ChangeClapVolume();
             ChangeClapDecay();

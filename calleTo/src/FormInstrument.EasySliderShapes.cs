@@ -1264,19 +1264,19 @@ namespace calleTo
                                                 // Parameters 8–20 hold the start level and then
                                                 // alternating time and level pairs for points 1–6.
                                                 // The envelope index passed is 1-based, hence i + 1.
-                                                this.SetWaveCombinerData(8, i + 1, startLevel);
-                                                this.SetWaveCombinerData(9, i + 1, time1);
-                                                this.SetWaveCombinerData(10, i + 1, level1);
-                                                this.SetWaveCombinerData(11, i + 1, time2);
-                                                this.SetWaveCombinerData(12, i + 1, level2);
-                                                this.SetWaveCombinerData(13, i + 1, time3);
-                                                this.SetWaveCombinerData(14, i + 1, level3);
-                                                this.SetWaveCombinerData(15, i + 1, time4);
-                                                this.SetWaveCombinerData(16, i + 1, level4);
-                                                this.SetWaveCombinerData(17, i + 1, time5);
-                                                this.SetWaveCombinerData(18, i + 1, level5);
-                                                this.SetWaveCombinerData(19, i + 1, time6);
-                                                this.SetWaveCombinerData(20, i + 1, level6);
+                                                this.SetWaveCombinerData(Constants.wcpLevel1, i + 1, startLevel);
+                                                this.SetWaveCombinerData(Constants.wcpTimeLevel2, i + 1, time1);
+                                                this.SetWaveCombinerData(Constants.wcpLevel2, i + 1, level1);
+                                                this.SetWaveCombinerData(Constants.wcpTimeLevel3, i + 1, time2);
+                                                this.SetWaveCombinerData(Constants.wcpLevel3, i + 1, level2);
+                                                this.SetWaveCombinerData(Constants.wcpTimeLevel4, i + 1, time3);
+                                                this.SetWaveCombinerData(Constants.wcpLevel4, i + 1, level3);
+                                                this.SetWaveCombinerData(Constants.wcpTimeLevel5, i + 1, time4);
+                                                this.SetWaveCombinerData(Constants.wcpLevel5, i + 1, level4);
+                                                this.SetWaveCombinerData(Constants.wcpTimeLevel6, i + 1, time5);
+                                                this.SetWaveCombinerData(Constants.wcpLevel6, i + 1, level5);
+                                                this.SetWaveCombinerData(Constants.wcpTimeLevel7, i + 1, time6);
+                                                this.SetWaveCombinerData(Constants.wcpLevel7, i + 1, level6);
                                                 // Redraws this envelope after all thirteen values
                                                 // are set, so the display never shows a half-written
                                                 // shape.

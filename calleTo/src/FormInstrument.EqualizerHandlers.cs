@@ -1031,7 +1031,7 @@ namespace calleTo
             // curves still refresh.
             if (!UpdatingWCEG)
             {
-                SetWaveCombinerData(22, cbWC_EGs_Oscillator.SelectedIndex + 1, sliderWC_EGs_Param.Value);
+                SetWaveCombinerData(Constants.wcpEnvelopeParam, cbWC_EGs_Oscillator.SelectedIndex + 1, sliderWC_EGs_Param.Value);
             }
             // The slider stores tenths, so 25 is shown as "2.5". InvariantCulture keeps the
             // decimal point independent of the locale.

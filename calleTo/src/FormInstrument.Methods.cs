@@ -327,19 +327,19 @@ namespace calleTo
             {
                 // The column argument is j + 1, so GetWaveCombinerDataInt is called with columns 1
                 // to 12, not 0 to 11.
-                BackupL1.Add(GetWaveCombinerDataInt(8, (j + 1)));
-                BackupT2.Add(GetWaveCombinerDataInt(9, (j + 1)));
-                BackupL2.Add(GetWaveCombinerDataInt(10, (j + 1)));
-                BackupT3.Add(GetWaveCombinerDataInt(11, (j + 1)));
-                BackupL3.Add(GetWaveCombinerDataInt(12, (j + 1)));
-                BackupT4.Add(GetWaveCombinerDataInt(13, (j + 1)));
-                BackupL4.Add(GetWaveCombinerDataInt(14, (j + 1)));
-                BackupT5.Add(GetWaveCombinerDataInt(15, (j + 1)));
-                BackupL5.Add(GetWaveCombinerDataInt(16, (j + 1)));
-                BackupT6.Add(GetWaveCombinerDataInt(17, (j + 1)));
-                BackupL6.Add(GetWaveCombinerDataInt(18, (j + 1)));
-                BackupT7.Add(GetWaveCombinerDataInt(19, (j + 1)));
-                BackupL7.Add(GetWaveCombinerDataInt(20, (j + 1)));
+                BackupL1.Add(GetWaveCombinerDataInt(Constants.wcpLevel1, (j + 1)));
+                BackupT2.Add(GetWaveCombinerDataInt(Constants.wcpTimeLevel2, (j + 1)));
+                BackupL2.Add(GetWaveCombinerDataInt(Constants.wcpLevel2, (j + 1)));
+                BackupT3.Add(GetWaveCombinerDataInt(Constants.wcpTimeLevel3, (j + 1)));
+                BackupL3.Add(GetWaveCombinerDataInt(Constants.wcpLevel3, (j + 1)));
+                BackupT4.Add(GetWaveCombinerDataInt(Constants.wcpTimeLevel4, (j + 1)));
+                BackupL4.Add(GetWaveCombinerDataInt(Constants.wcpLevel4, (j + 1)));
+                BackupT5.Add(GetWaveCombinerDataInt(Constants.wcpTimeLevel5, (j + 1)));
+                BackupL5.Add(GetWaveCombinerDataInt(Constants.wcpLevel5, (j + 1)));
+                BackupT6.Add(GetWaveCombinerDataInt(Constants.wcpTimeLevel6, (j + 1)));
+                BackupL6.Add(GetWaveCombinerDataInt(Constants.wcpLevel6, (j + 1)));
+                BackupT7.Add(GetWaveCombinerDataInt(Constants.wcpTimeLevel7, (j + 1)));
+                BackupL7.Add(GetWaveCombinerDataInt(Constants.wcpLevel7, (j + 1)));
             }
         }
 

@@ -290,19 +290,19 @@ namespace calleTo
             }
             for (int j = 0; j < 12; j++)
             {
-                SetWaveCombinerData(8, j + 1, BackupL1[j]);
-                SetWaveCombinerData(9, j + 1, BackupT2[j]);
-                SetWaveCombinerData(10, j + 1, BackupL2[j]);
-                SetWaveCombinerData(11, j + 1, BackupT3[j]);
-                SetWaveCombinerData(12, j + 1, BackupL3[j]);
-                SetWaveCombinerData(13, j + 1, BackupT4[j]);
-                SetWaveCombinerData(14, j + 1, BackupL4[j]);
-                SetWaveCombinerData(15, j + 1, BackupT5[j]);
-                SetWaveCombinerData(16, j + 1, BackupL5[j]);
-                SetWaveCombinerData(17, j + 1, BackupT6[j]);
-                SetWaveCombinerData(18, j + 1, BackupL6[j]);
-                SetWaveCombinerData(19, j + 1, BackupT7[j]);
-                SetWaveCombinerData(20, j + 1, BackupL7[j]);
+                SetWaveCombinerData(Constants.wcpLevel1, j + 1, BackupL1[j]);
+                SetWaveCombinerData(Constants.wcpTimeLevel2, j + 1, BackupT2[j]);
+                SetWaveCombinerData(Constants.wcpLevel2, j + 1, BackupL2[j]);
+                SetWaveCombinerData(Constants.wcpTimeLevel3, j + 1, BackupT3[j]);
+                SetWaveCombinerData(Constants.wcpLevel3, j + 1, BackupL3[j]);
+                SetWaveCombinerData(Constants.wcpTimeLevel4, j + 1, BackupT4[j]);
+                SetWaveCombinerData(Constants.wcpLevel4, j + 1, BackupL4[j]);
+                SetWaveCombinerData(Constants.wcpTimeLevel5, j + 1, BackupT5[j]);
+                SetWaveCombinerData(Constants.wcpLevel5, j + 1, BackupL5[j]);
+                SetWaveCombinerData(Constants.wcpTimeLevel6, j + 1, BackupT6[j]);
+                SetWaveCombinerData(Constants.wcpLevel6, j + 1, BackupL6[j]);
+                SetWaveCombinerData(Constants.wcpTimeLevel7, j + 1, BackupT7[j]);
+                SetWaveCombinerData(Constants.wcpLevel7, j + 1, BackupL7[j]);
             }
         }
 
