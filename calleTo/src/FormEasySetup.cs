@@ -1186,7 +1186,7 @@ namespace calleTo
         void InitSettings()
         {
             DrumKit = kStandard1;
-            VelocityCurve = 0;  //Linear
+            VelocityCurve = cLinear;
             Pan = 0;  //Center
             UseOtherCymbals = 0;  //Default cymbals
             UseTomsFromOtherDrumKit = false;

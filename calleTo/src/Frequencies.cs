@@ -12,9 +12,7 @@ namespace calleTo
         public static double CentsToFactor(double cents)
         {
             // cents -> [freqratio]
-            var ret = Math.Pow(2.0d, cents / 1200.0d);
-
-            return ret;
+            return Math.Pow(2.0d, cents / 1200.0d);
         }
 
         /// <summary>

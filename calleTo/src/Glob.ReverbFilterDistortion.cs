@@ -247,7 +247,7 @@ namespace calleTo
             g.param = 0;
 
             float f1;
-            Filters filter, filterr;
+            Filters filter, filterR;
             float[] InL, InR;
             int l;
             float freq = 0;
@@ -281,7 +281,7 @@ namespace calleTo
             filter = new Filters(CutoffFrequency, SampleRate, FilterType, Resonance);
             // The right channel has its own filter so it does not run through the left channel's
             // filter state.
-            filterr = new Filters(CutoffFrequency, SampleRate, FilterType, Resonance);
+            filterR = new Filters(CutoffFrequency, SampleRate, FilterType, Resonance);
 
             freq = CutoffFrequency;
 
@@ -302,9 +302,9 @@ namespace calleTo
                 }
                 else
                 {
-                    filterr.SetFrequency(freq);
-                    filterr.Update(InR[z]);
-                    DataR[z] = (float)filterr.Value;
+                    filterR.SetFrequency(freq);
+                    filterR.Update(InR[z]);
+                    DataR[z] = (float)filterR.Value;
                 }
             }
         }   //ApplyFilterWithEG

@@ -767,7 +767,7 @@ namespace calleTo
             double[] OutputL2R = new double[NumberOfSamples];
 
             // Extract modulation type
-            invert = (EnvDest & MaxUserCurves) != 0;
+            invert = (EnvDest & 16) != 0;
             offset = (EnvDest & 32) != 0;
 
             m = EnvDest & 15;

@@ -370,7 +370,6 @@ namespace calleTo
         /// </summary>
         public static void Log(DateTime time, string msg)
         {
-            string s11 = "";
 
             if (UpdateLog)
             {
@@ -385,9 +384,7 @@ namespace calleTo
                     }
 
                     // The format uses 12-hour hh without AM/PM, so 13:05 and 01:05 print the same.
-                    s11 = time.ToString("hh:mm:ss.fff");
-
-                    slLog.Add(s11 + ": " + msg);
+                    slLog.Add(time.ToString("hh:mm:ss.fff") + ": " + msg);
                 }
             }
         }

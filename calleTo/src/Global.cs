@@ -3943,7 +3943,7 @@ namespace calleTo
                                         }
                                     }
                                 }
-                                else if (w.WavSettings.Osc2Waveform == MaxUserCurves)
+                                else if (w.WavSettings.Osc2Waveform == WaveformSettings.wSpecial10)
                                 {
                                     // ring modulation
                                     switch (w.pOsc2_2)
