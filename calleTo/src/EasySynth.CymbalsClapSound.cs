@@ -91,7 +91,7 @@ namespace calleTo
                 {
                     if (valid == true)
                     {
-                        valid = Double.TryParse (dgvCymbalsMetal1Modulators.Rows[3].Cells[cell].Value.ToString (), NumberStyles.Number, CultureInfo.InvariantCulture, out d);
+                        valid = Double.TryParse (dgvCymbalsMetal1Modulators.Rows[cm1mDecay].Cells[cell].Value.ToString (), NumberStyles.Number, CultureInfo.InvariantCulture, out d);
                         if ((d < 0) || (d > MarkTreeMinFreq))
                             valid = false;
 
@@ -106,17 +106,17 @@ namespace calleTo
                     // Row 2 holds "Yes"/other flags per modulator. "Yes" writes 0 into row 10,
                     // while anything else writes "-", so the flag check must match the exact
                     // string "Yes".
-                    if (dgvCymbalsMetal1Modulators.Rows[2].Cells[0].Value.ToString () == "Yes")
+                    if (dgvCymbalsMetal1Modulators.Rows[cm1mUseDecay].Cells[0].Value.ToString () == "Yes")
                         SetWaveCombinerData (10, 1, 0); // disable envelope mod
                     else
                         SetWaveCombinerData (10, 1, "-");
 
-                    if (dgvCymbalsMetal1Modulators.Rows[2].Cells[1].Value.ToString () == "Yes")
+                    if (dgvCymbalsMetal1Modulators.Rows[cm1mUseDecay].Cells[1].Value.ToString () == "Yes")
                         SetWaveCombinerData (10, 4, 0); // disable envelope mod
                     else
                         SetWaveCombinerData (10, 4, "-");
 
-                    if (dgvCymbalsMetal1Modulators.Rows[2].Cells[2].Value.ToString () == "Yes")
+                    if (dgvCymbalsMetal1Modulators.Rows[cm1mUseDecay].Cells[2].Value.ToString () == "Yes")
                         SetWaveCombinerData (10, 7, 0); // disable envelope mod
                     else
                         SetWaveCombinerData (10, 7, "-");
@@ -193,7 +193,7 @@ namespace calleTo
                 {
                     if (valid == true)
                     {
-                        valid = Double.TryParse (dgvCymbalsMetal1Modulators.Rows[0].Cells[cell].Value.ToString (), NumberStyles.Number, CultureInfo.InvariantCulture, out d);
+                        valid = Double.TryParse (dgvCymbalsMetal1Modulators.Rows[cm1mRatio].Cells[cell].Value.ToString (), NumberStyles.Number, CultureInfo.InvariantCulture, out d);
                         if ((d < 0.1) || (d > 3))
                             valid = false;
 
@@ -257,7 +257,7 @@ namespace calleTo
                 {
                     if (valid == true)
                     {
-                        valid = Double.TryParse (dgvCymbalsMetal1Modulators.Rows[1].Cells[cell].Value.ToString (), NumberStyles.Number, CultureInfo.InvariantCulture, out d);
+                        valid = Double.TryParse (dgvCymbalsMetal1Modulators.Rows[cm1mLevel].Cells[cell].Value.ToString (), NumberStyles.Number, CultureInfo.InvariantCulture, out d);
                         if ((d < 0) || (d > MarkTreeMinFreq))
                             valid = false;
 

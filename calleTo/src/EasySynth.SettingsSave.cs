@@ -95,22 +95,22 @@ public partial class EasySynth : Form
       // decay and 3 is Decay. Column c holds modulator c+1. Each cell must hold a value before
       // this runs, because ToString is called on Cells[].Value and a null value throws. Reordering
       // the rows there means changing every index here.
-      Settings.CymbalsMetal1Mod1Decay = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[3].Cells[0].Value.ToString());
-      Settings.CymbalsMetal1Mod1Level = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[1].Cells[0].Value.ToString());
-      Settings.CymbalsMetal1Mod1Ratio = Glob.StrToInt1000(this.dgvCymbalsMetal1Modulators.Rows[0].Cells[0].Value.ToString());
+      Settings.CymbalsMetal1Mod1Decay = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[cm1mDecay].Cells[0].Value.ToString());
+      Settings.CymbalsMetal1Mod1Level = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[cm1mLevel].Cells[0].Value.ToString());
+      Settings.CymbalsMetal1Mod1Ratio = Glob.StrToInt1000(this.dgvCymbalsMetal1Modulators.Rows[cm1mRatio].Cells[0].Value.ToString());
       // Row 2 holds the "Yes" text that InitCymbalsMetal1Modulators writes, and YesNoToInt reads
       // it back.
-      Settings.CymbalsMetal1Mod1UseDecay = Glob.YesNoToInt(this.dgvCymbalsMetal1Modulators.Rows[2].Cells[0].Value.ToString());
-      Settings.CymbalsMetal1Mod2Decay = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[3].Cells[1].Value.ToString());
-      Settings.CymbalsMetal1Mod2Level = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[1].Cells[1].Value.ToString());
-      Settings.CymbalsMetal1Mod2Ratio = Glob.StrToInt1000(this.dgvCymbalsMetal1Modulators.Rows[0].Cells[1].Value.ToString());
-      Settings.CymbalsMetal1Mod2UseDecay = Glob.YesNoToInt(this.dgvCymbalsMetal1Modulators.Rows[2].Cells[1].Value.ToString());
-      Settings.CymbalsMetal1Mod3Decay = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[3].Cells[2].Value.ToString());
-      Settings.CymbalsMetal1Mod3Level = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[1].Cells[2].Value.ToString());
-      Settings.CymbalsMetal1Mod3Ratio = Glob.StrToInt1000(this.dgvCymbalsMetal1Modulators.Rows[0].Cells[2].Value.ToString());
+      Settings.CymbalsMetal1Mod1UseDecay = Glob.YesNoToInt(this.dgvCymbalsMetal1Modulators.Rows[cm1mUseDecay].Cells[0].Value.ToString());
+      Settings.CymbalsMetal1Mod2Decay = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[cm1mDecay].Cells[1].Value.ToString());
+      Settings.CymbalsMetal1Mod2Level = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[cm1mLevel].Cells[1].Value.ToString());
+      Settings.CymbalsMetal1Mod2Ratio = Glob.StrToInt1000(this.dgvCymbalsMetal1Modulators.Rows[cm1mRatio].Cells[1].Value.ToString());
+      Settings.CymbalsMetal1Mod2UseDecay = Glob.YesNoToInt(this.dgvCymbalsMetal1Modulators.Rows[cm1mUseDecay].Cells[1].Value.ToString());
+      Settings.CymbalsMetal1Mod3Decay = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[cm1mDecay].Cells[2].Value.ToString());
+      Settings.CymbalsMetal1Mod3Level = Glob.StrToInt10(this.dgvCymbalsMetal1Modulators.Rows[cm1mLevel].Cells[2].Value.ToString());
+      Settings.CymbalsMetal1Mod3Ratio = Glob.StrToInt1000(this.dgvCymbalsMetal1Modulators.Rows[cm1mRatio].Cells[2].Value.ToString());
       // Only columns 0 to 2 are stored. The fourth column is filled and made read-only at init,
       // but it has no field in the record.
-      Settings.CymbalsMetal1Mod3UseDecay = Glob.YesNoToInt(this.dgvCymbalsMetal1Modulators.Rows[2].Cells[2].Value.ToString());
+      Settings.CymbalsMetal1Mod3UseDecay = Glob.YesNoToInt(this.dgvCymbalsMetal1Modulators.Rows[cm1mUseDecay].Cells[2].Value.ToString());
       Settings.CymbalsMetal1UseDecayForModulators = Conversions.BoolToInt(this.cbCymbalsMetal1UseDecayCarrier.Checked);
       Settings.CymbalsMetal1UseSquareWaves = Conversions.BoolToInt(this.cbCymbalsMetal1UseSquareWaves.Checked);
       Settings.CymbalsMetal2Decay = this.tbCymbalsMetal2Decay.Value;

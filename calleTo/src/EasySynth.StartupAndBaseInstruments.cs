@@ -46,7 +46,7 @@ namespace calleTo
             }
             // The modulator slider follows the grid's selected cell, and the preset buttons show
             // their category, from the start.
-            dgvCymbalsMetal1Modulators.CurrentCell = dgvCymbalsMetal1Modulators.Rows[0].Cells[0];
+            dgvCymbalsMetal1Modulators.CurrentCell = dgvCymbalsMetal1Modulators.Rows[cm1mRatio].Cells[0];
             UpdateCymbalMetal1ModulatorValuesSlider();
             cbMetallicPercussionPresets.SelectedIndex = 0;
 
