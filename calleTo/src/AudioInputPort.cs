@@ -72,9 +72,7 @@ namespace calleTo
         {
             bool result = AudioNativeMethods.waveInReset(this.handle) == 0;
 
-            // The handle is cleared even though waveInReset does not close the device, so a later
-            // Close call passes a zero handle.
-            handle = IntPtr.Zero;
+            // waveInReset stops the input but leaves the device open: the handle is kept for Close.
             return result;
         }
         private void AudioProc(IntPtr phwi, Int32 wMsg, IntPtr dwInstance, Int32 dwParam1, Int32 dwParam2)

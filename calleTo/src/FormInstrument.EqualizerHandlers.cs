@@ -726,9 +726,10 @@ namespace calleTo
                     flag = true;
                     MessageBox.Show("Error while creating the backup folder " + path, "Error");
                 }
-                // When the folder could not be created, this tick skips the rotation and the save.
-                // Stopping the timer below still happens.
-                if (!flag)
+                // When the folder could not be created, or a synthesizer box or grid cell does not
+                // read (SaveSampleWaveform would reset every setting), this tick skips the rotation
+                // and the save. Stopping the timer below still happens.
+                if (!flag && CheckWaveform() == "")
                 {
                     // Rotating backups: backup8 is deleted, then 7→8, 6→7 … 1→2 are moved, highest
                     // number first, so no file is overwritten before it has been shifted. The

@@ -122,6 +122,24 @@ namespace calleTo.Tests
             f.Dispose();
         }
 
+        // The user algorithm matrix lives only in WavSettings; a backup taken while the seed box
+        // is blank must not reset it.
+        [Fact]
+        public void BackupWhileTheSeedIsBlankKeepsTheUserAlgorithm()
+        {
+            Glob.AutoBackup = true;
+            FormInstrument f = Edit(x =>
+            {
+                UI.Get<WaveformSettings>(x, "WavSettings").WaveCombinerMatrix[1, 0] = 1;
+                UI.Get<TextBox>(x, "tbRandomSeed").Text = "";
+                UI.Call(x, "timerBackup_Tick", x, EventArgs.Empty);
+                UI.Get<TextBox>(x, "tbRandomSeed").Text = "0";
+            });
+
+            Assert.Equal(1, Glob.ListInstruments[0].SampleWaveform.WaveCombinerMatrix[1, 0]);
+            f.Dispose();
+        }
+
         [Fact]
         public void EnvelopeIsDrawnAsItIsPlayed()
         {
